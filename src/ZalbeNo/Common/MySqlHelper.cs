@@ -147,7 +147,7 @@ namespace ZalbeNo.Common
         public static DataTable QueryJoinPage(int PageIndex, int PageSize, string strwhere, string order)
         {
             return QueryPage(PageIndex, PageSize,
-                "(select r.*, n.TITLE, n.CONTENT, n.RELEASE_TIME, n.RELEASE_UID, n.RELEASE_NAME from TBL_SYS_NOTICESENDRECORD r left join OA_NOTICE n on n.ID = r.NOTICEID) j",
+                "(select r.*, n.ART_TITLE, n.ART_SHORT, n.CLS, n.USERS_NAME, n.ORG_NAME, n.CREATE_TIME from TBL_SYS_NOTICESENDRECORD r left join OA_NOTICE n on n.ID = r.NOTICEID) j",
                 strwhere, order);
         }
 
