@@ -6,6 +6,7 @@ using MySql.Data.MySqlClient;
 using ZalbeNo.IDAL.FIRE;
 using ZalbeNo.Common;
 using ZalbeNo.Model.FIRE;
+using MySqlHelper = ZalbeNo.Common.MySqlHelper;
 namespace ZalbeNo.OracleDAL.FIRE
 {
 	/// <summary>

@@ -1,0 +1,28 @@
+using System.Data;
+using System.Collections.Generic;
+namespace ZalbeNo.IDAL.FIRE
+{
+	/// <summary>
+	/// 接口层FIRE_HYDRANT_BAK
+	/// </summary>
+	public interface IFIRE_HYDRANT_BAK
+	{
+		bool Exists(string ID);
+		bool Add(ZalbeNo.Model.FIRE.FIRE_HYDRANT_BAK model);
+		bool Update(ZalbeNo.Model.FIRE.FIRE_HYDRANT_BAK model);
+		bool Delete(string ID);
+		bool DeleteList(string IDlist);
+		ZalbeNo.Model.FIRE.FIRE_HYDRANT_BAK GetModel(string ID);
+		ZalbeNo.Model.FIRE.FIRE_HYDRANT_BAK GetOriginalModel(string ID);
+		ZalbeNo.Model.FIRE.FIRE_HYDRANT_BAK DataRowToModel_1(DataRow row);
+		ZalbeNo.Model.FIRE.FIRE_HYDRANT_BAK DataRowToModel(DataRow row);
+		DataSet GetList(string strWhere);
+		int GetRecordCount(string strWhere);
+		List<ZalbeNo.Model.FIRE.FIRE_HYDRANT_BAK> QueryList(int PageIndex,int PageSize,string strwhere,string order);
+		DataTable QueryPage(int PageIndex,int PageSize,string strwhere,string order);
+		DataTable getHydList(string orgId);
+		ZalbeNo.Model.OA.CommonSql addSql(ZalbeNo.Model.FIRE.FIRE_HYDRANT_BAK model);
+		ZalbeNo.Model.OA.CommonSql editSql(ZalbeNo.Model.FIRE.FIRE_HYDRANT_BAK model);
+		ZalbeNo.Model.OA.CommonSql updateStateSql(ZalbeNo.Model.FIRE.FIRE_HYDRANT_BAK hydModel);
+	}
+}

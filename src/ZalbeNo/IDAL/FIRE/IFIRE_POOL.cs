@@ -1,0 +1,22 @@
+using System.Data;
+using System.Collections.Generic;
+namespace ZalbeNo.IDAL.FIRE
+{
+	/// <summary>
+	/// 接口层FIRE_POOL
+	/// </summary>
+	public interface IFIRE_POOL
+	{
+		bool Exists(string ID);
+		bool Add(ZalbeNo.Model.FIRE.FIRE_POOL model);
+		bool Update(ZalbeNo.Model.FIRE.FIRE_POOL model);
+		bool Delete(string ID);
+		bool DeleteList(string IDlist);
+		ZalbeNo.Model.FIRE.FIRE_POOL GetModel(string ID);
+		ZalbeNo.Model.FIRE.FIRE_POOL DataRowToModel(DataRow row);
+		DataSet GetList(string strWhere);
+		int GetRecordCount(string strWhere);
+		List<ZalbeNo.Model.FIRE.FIRE_POOL> QueryList(int PageIndex, int PageSize, string strwhere, string order);
+		DataTable QueryPage(int PageIndex, int PageSize, string strwhere, string order);
+	}
+}
