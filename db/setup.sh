@@ -30,6 +30,7 @@ sql_mode=ORACLE
 character-set-server=utf8mb4
 collation-server=utf8mb4_general_ci
 log_bin_trust_function_creators=1
+group_concat_max_len=1048576
 skip-log-bin
 CNF
 
