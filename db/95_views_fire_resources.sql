@@ -1,0 +1,6 @@
+-- equipment with its type and station, as FIRE_EPUIP's list and count read it
+CREATE VIEW FIRE_EPUIP_LIST AS
+SELECT e.*, y.NAME, y.CODE, y.TYPE_CODE, s.STA_NAME
+FROM FIRE_EPUIP e
+LEFT JOIN FIRE_EPUIP_TYPE y ON y.ID = e.TYPE_ID
+LEFT JOIN FIRE_STATION s ON s.STA_ID = e.STATION_ID;
