@@ -246,7 +246,7 @@ namespace ZalbeNo.OracleDAL.FIRE
 		{
 			
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("select ID,CRA_NO,NAME,ADDR,CRA_HEIGHT,LON,LAT,A_STATE,SUB_ROAD,SUB_M,M_FORM,M_PRE,M_DIA,FLOW_SIZE,INLET_SIZE,OUT_SIZE,ROADS_NUM,SUP_UNIT,R_PHOTO,P_PHOTO,FOUND_DATE,I_RECORD,ORG_ID,CITY,STATE,A_PER,A_TIME,U_PER,U_TIME,EXTENDCODE1,EXTENDCODE2,COORDINATE_TYPE from FIRE_CRANE ");
+			strSql.Append("select ID,CRA_NO,NAME,ADDR,CRA_HEIGHT,LON,LAT,A_STATE,SUB_ROAD,SUB_M,M_FORM,M_PRE,M_DIA,FLOW_SIZE,INLET_SIZE,OUT_SIZE,ROADS_NUM,SUP_UNIT,R_PHOTO,P_PHOTO,FOUND_DATE,I_RECORD,ORG_ID,CITY,STATE,A_PER,A_TIME,U_PER,U_TIME,EXTENDCODE1,EXTENDCODE2,COORDINATE_TYPE,IS_COM,IS_ANT,IS_LEAK,IS_IMP,IS_DAM,IS_ID,IS_PAINT from FIRE_CRANE ");
 			strSql.Append(" where ID=@ID ");
 			MySqlParameter[] parameters = {
 					new MySqlParameter("@ID", MySqlDbType.VarChar,36)			};
@@ -419,39 +419,39 @@ namespace ZalbeNo.OracleDAL.FIRE
 				{
 					model.IS_PAINT=row["IS_PAINT"].ToString();
 				}
-                if (row["ORG_NAME"] != null)
+                if (row.Table.Columns.Contains("ORG_NAME") && row["ORG_NAME"] != null)
                 {
                     model.ORG_NAME = row["ORG_NAME"].ToString();
                 }
-                if (row["CITY_NAME"] != null)
+                if (row.Table.Columns.Contains("CITY_NAME") && row["CITY_NAME"] != null)
                 {
                     model.CITY_NAME = row["CITY_NAME"].ToString();
                 }
-                if (row["IS_COM_NAME"] != null)
+                if (row.Table.Columns.Contains("IS_COM_NAME") && row["IS_COM_NAME"] != null)
                 {
                     model.IS_COM_NAME = row["IS_COM_NAME"].ToString();
                 }
-                if (row["IS_ANT_NAME"] != null)
+                if (row.Table.Columns.Contains("IS_ANT_NAME") && row["IS_ANT_NAME"] != null)
                 {
                     model.IS_ANT_NAME = row["IS_ANT_NAME"].ToString();
                 }
-                if (row["IS_LEAK_NAME"] != null)
+                if (row.Table.Columns.Contains("IS_LEAK_NAME") && row["IS_LEAK_NAME"] != null)
                 {
                     model.IS_LEAK_NAME = row["IS_LEAK_NAME"].ToString();
                 }
-                if (row["IS_IMP_NAME"] != null)
+                if (row.Table.Columns.Contains("IS_IMP_NAME") && row["IS_IMP_NAME"] != null)
                 {
                     model.IS_IMP_NAME = row["IS_IMP_NAME"].ToString();
                 }
-                if (row["IS_DAM_NAME"] != null)
+                if (row.Table.Columns.Contains("IS_DAM_NAME") && row["IS_DAM_NAME"] != null)
                 {
                     model.IS_DAM_NAME = row["IS_DAM_NAME"].ToString();
                 }
-                if (row["IS_ID_NAME"] != null)
+                if (row.Table.Columns.Contains("IS_ID_NAME") && row["IS_ID_NAME"] != null)
                 {
                     model.IS_ID_NAME = row["IS_ID_NAME"].ToString();
                 }
-                if (row["IS_PAINT_NAME"] != null)
+                if (row.Table.Columns.Contains("IS_PAINT_NAME") && row["IS_PAINT_NAME"] != null)
                 {
                     model.IS_PAINT_NAME = row["IS_PAINT_NAME"].ToString();
                 }
@@ -469,7 +469,7 @@ namespace ZalbeNo.OracleDAL.FIRE
 		public DataSet GetList(string strWhere)
 		{
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("select ID,CRA_NO,NAME,ADDR,CRA_HEIGHT,LON,LAT,A_STATE,SUB_ROAD,SUB_M,M_FORM,M_PRE,M_DIA,FLOW_SIZE,INLET_SIZE,OUT_SIZE,ROADS_NUM,SUP_UNIT,R_PHOTO,P_PHOTO,FOUND_DATE,I_RECORD,ORG_ID,CITY,STATE,A_PER,A_TIME,U_PER,U_TIME,EXTENDCODE1,EXTENDCODE2,COORDINATE_TYPE ");
+			strSql.Append("select ID,CRA_NO,NAME,ADDR,CRA_HEIGHT,LON,LAT,A_STATE,SUB_ROAD,SUB_M,M_FORM,M_PRE,M_DIA,FLOW_SIZE,INLET_SIZE,OUT_SIZE,ROADS_NUM,SUP_UNIT,R_PHOTO,P_PHOTO,FOUND_DATE,I_RECORD,ORG_ID,CITY,STATE,A_PER,A_TIME,U_PER,U_TIME,EXTENDCODE1,EXTENDCODE2,COORDINATE_TYPE,IS_COM,IS_ANT,IS_LEAK,IS_IMP,IS_DAM,IS_ID,IS_PAINT ");
 			strSql.Append(" FROM FIRE_CRANE ");
 			if(strWhere.Trim()!="")
 			{

@@ -281,11 +281,11 @@ namespace ZalbeNo.OracleDAL.FIRE
 				{
 					model.REMARKS=row["REMARKS"].ToString();
 				}
-				if (row["ORG_NAME"] != null)
+				if (row.Table.Columns.Contains("ORG_NAME") && row["ORG_NAME"] != null)
 				{
 					model.ORG_NAME = row["ORG_NAME"].ToString();
 				}
-				if (row["CITY_NAME"] != null)
+				if (row.Table.Columns.Contains("CITY_NAME") && row["CITY_NAME"] != null)
 				{
 					model.CITY_NAME = row["CITY_NAME"].ToString();
 				}
@@ -364,7 +364,7 @@ namespace ZalbeNo.OracleDAL.FIRE
 		public DataSet GetList(string strWhere)
 		{
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("select ID,CRA_NO,NAME,ADDR,CRA_HEIGHT,LON,LAT,A_STATE,SUB_ROAD,SUB_M,M_FORM,M_PRE,M_DIA,FLOW_SIZE,INLET_SIZE,OUT_SIZE,ROADS_NUM,SUP_UNIT,R_PHOTO,P_PHOTO,FOUND_DATE,I_RECORD,ORG_ID,CITY,STATE,A_PER,A_TIME,U_PER,U_TIME,EXTENDCODE1,EXTENDCODE2 ");
+			strSql.Append("select ID,CRA_NO,NAME,ADDR,CRA_HEIGHT,LON,LAT,A_STATE,SUB_ROAD,SUB_M,M_FORM,M_PRE,M_DIA,FLOW_SIZE,INLET_SIZE,OUT_SIZE,ROADS_NUM,SUP_UNIT,R_PHOTO,P_PHOTO,FOUND_DATE,I_RECORD,ORG_ID,CITY,STATE,A_PER,A_TIME,U_PER,U_TIME,EXTENDCODE1,EXTENDCODE2,IS_COM,IS_ARP,IS_LEAK,POINT,FOUND_UNIT,FOUND_STATE,REMARKS ");
 			strSql.Append(" FROM FIRE_CRANE_BAK ");
 			if(strWhere.Trim()!="")
 			{

@@ -313,7 +313,7 @@ namespace ZalbeNo.OracleDAL.FIRE
             {
                 builder.Append(" ORDER BY " + order);
             }
-            builder.Append(") tt   limit 0, " + nums.ToString() + "  ");
+            builder.Append(" limit 0, " + nums.ToString() + ") tt  ");
             return MySqlHelper.QueryTable(builder.ToString());
         }
     }

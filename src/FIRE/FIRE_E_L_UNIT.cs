@@ -297,7 +297,7 @@ namespace ZalbeNo.OracleDAL.FIRE
 		public DataSet GetList(string strWhere)
 		{
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("select ID,TYPE,NAME,UNIT_TYPE,ADDR,PHONE,UNIT_PER,A_PER,A_TIME,U_PER,U_TIME,EXTENDCODE1,EXTENDCODE2 ");
+			strSql.Append("select ID,TYPE,NAME,UNIT_TYPE,ADDR,PHONE,UNIT_PER,A_PER,A_TIME,U_PER,U_TIME,ORG_ID,EXTENDCODE1,EXTENDCODE2 ");
 			strSql.Append(" FROM FIRE_E_L_UNIT ");
 			if(strWhere.Trim()!="")
 			{

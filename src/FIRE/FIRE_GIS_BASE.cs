@@ -441,7 +441,7 @@ namespace ZalbeNo.OracleDAL.FIRE
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("SELECT * FROM ( ");
-			strSql.Append(" SELECT ROW_Decimal() OVER (");
+			strSql.Append(" SELECT ROW_NUMBER() OVER (");
 			if (!string.IsNullOrEmpty(orderby.Trim()))
 			{
 				strSql.Append("order by T." + orderby );

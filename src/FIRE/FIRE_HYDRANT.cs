@@ -221,7 +221,7 @@ namespace ZalbeNo.OracleDAL.FIRE
         {
 
             StringBuilder builder = new StringBuilder();
-            builder.Append("select ID,HYD_NO,NAME,ADDR,LON,LAT,A_STATE,SUB_ROAD,PLA_FORM,INT_FORM,I_FORM,SUB_M,M_FORM,M_PRE,M_DIA,FLOW_SIZE,SUP_UNIT,R_PHOTO,P_PHOTO,FOUND_DATE,I_RECORD,ORG_ID,CITY,STATE,A_PER,A_TIME,U_PER,U_TIME,EXTENDCODE1,EXTENDCODE2 from FIRE_HYDRANT ");
+            builder.Append("select ID,HYD_NO,NAME,ADDR,LON,LAT,A_STATE,SUB_ROAD,PLA_FORM,INT_FORM,I_FORM,SUB_M,M_FORM,M_PRE,M_DIA,FLOW_SIZE,SUP_UNIT,R_PHOTO,P_PHOTO,FOUND_DATE,I_RECORD,ORG_ID,CITY,STATE,A_PER,A_TIME,U_PER,U_TIME,EXTENDCODE1,EXTENDCODE2,IS_COM,IS_ANT,IS_LEAK,IS_IMP,IS_DAM,IS_ID,IS_PAINT,COORDINATE_TYPE from FIRE_HYDRANT ");
             builder.Append(" where ID=@ID ");
             MySqlParameter[] parameters = new MySqlParameter[]
 					{
@@ -280,15 +280,15 @@ namespace ZalbeNo.OracleDAL.FIRE
                 model.IS_DAM = row["IS_DAM"] == null ? "" : row["IS_DAM"].ToString();
                 model.IS_ID = row["IS_ID"] == null ? "" : row["IS_ID"].ToString();
                 model.IS_PAINT = row["IS_PAINT"] == null ? "" : row["IS_PAINT"].ToString();
-                model.ORG_NAME = row["ORG_NAME"] == null ? "" : row["ORG_NAME"].ToString();
-                model.CITY_NAME = row["CITY_NAME"] == null ? "" : row["CITY_NAME"].ToString();
-                model.IS_COM_NAME = row["IS_COM_NAME"] == null ? "" : row["IS_COM_NAME"].ToString();
-                model.IS_ANT_NAME = row["IS_ANT_NAME"] == null ? "" : row["IS_ANT_NAME"].ToString();
-                model.IS_LEAK_NAME = row["IS_LEAK_NAME"] == null ? "" : row["IS_LEAK_NAME"].ToString();
-                model.IS_IMP_NAME = row["IS_IMP_NAME"] == null ? "" : row["IS_IMP_NAME"].ToString();
-                model.IS_DAM_NAME = row["IS_DAM_NAME"] == null ? "" : row["IS_DAM_NAME"].ToString();
-                model.IS_ID_NAME = row["IS_ID_NAME"] == null ? "" : row["IS_ID_NAME"].ToString();
-                model.IS_PAINT_NAME = row["IS_PAINT_NAME"] == null ? "" : row["IS_PAINT_NAME"].ToString();
+                model.ORG_NAME = !row.Table.Columns.Contains("ORG_NAME") || row["ORG_NAME"] == null ? "" : row["ORG_NAME"].ToString();
+                model.CITY_NAME = !row.Table.Columns.Contains("CITY_NAME") || row["CITY_NAME"] == null ? "" : row["CITY_NAME"].ToString();
+                model.IS_COM_NAME = !row.Table.Columns.Contains("IS_COM_NAME") || row["IS_COM_NAME"] == null ? "" : row["IS_COM_NAME"].ToString();
+                model.IS_ANT_NAME = !row.Table.Columns.Contains("IS_ANT_NAME") || row["IS_ANT_NAME"] == null ? "" : row["IS_ANT_NAME"].ToString();
+                model.IS_LEAK_NAME = !row.Table.Columns.Contains("IS_LEAK_NAME") || row["IS_LEAK_NAME"] == null ? "" : row["IS_LEAK_NAME"].ToString();
+                model.IS_IMP_NAME = !row.Table.Columns.Contains("IS_IMP_NAME") || row["IS_IMP_NAME"] == null ? "" : row["IS_IMP_NAME"].ToString();
+                model.IS_DAM_NAME = !row.Table.Columns.Contains("IS_DAM_NAME") || row["IS_DAM_NAME"] == null ? "" : row["IS_DAM_NAME"].ToString();
+                model.IS_ID_NAME = !row.Table.Columns.Contains("IS_ID_NAME") || row["IS_ID_NAME"] == null ? "" : row["IS_ID_NAME"].ToString();
+                model.IS_PAINT_NAME = !row.Table.Columns.Contains("IS_PAINT_NAME") || row["IS_PAINT_NAME"] == null ? "" : row["IS_PAINT_NAME"].ToString();
                 model.COORDINATE_TYPE = row["COORDINATE_TYPE"] == null ? "" : row["COORDINATE_TYPE"].ToString();
 
 
@@ -299,7 +299,7 @@ namespace ZalbeNo.OracleDAL.FIRE
         public DataSet GetList(string strWhere)
         {
             StringBuilder builder = new StringBuilder();
-            builder.Append("select ID,HYD_NO,NAME,ADDR,LON,LAT,A_STATE,SUB_ROAD,PLA_FORM,INT_FORM,I_FORM,SUB_M,M_FORM,M_PRE,M_DIA,FLOW_SIZE,SUP_UNIT,R_PHOTO,P_PHOTO,FOUND_DATE,I_RECORD,ORG_ID,CITY,STATE,A_PER,A_TIME,U_PER,U_TIME,EXTENDCODE1,EXTENDCODE2 ");
+            builder.Append("select ID,HYD_NO,NAME,ADDR,LON,LAT,A_STATE,SUB_ROAD,PLA_FORM,INT_FORM,I_FORM,SUB_M,M_FORM,M_PRE,M_DIA,FLOW_SIZE,SUP_UNIT,R_PHOTO,P_PHOTO,FOUND_DATE,I_RECORD,ORG_ID,CITY,STATE,A_PER,A_TIME,U_PER,U_TIME,EXTENDCODE1,EXTENDCODE2,IS_COM,IS_ANT,IS_LEAK,IS_IMP,IS_DAM,IS_ID,IS_PAINT,COORDINATE_TYPE ");
             builder.Append(" FROM FIRE_HYDRANT ");
             if (strWhere.Trim() != "")
             {

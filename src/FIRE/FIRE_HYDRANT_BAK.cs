@@ -360,12 +360,12 @@ namespace ZalbeNo.OracleDAL.FIRE
 				{
 					model.REMARKS=row["REMARKS"].ToString();
 				}
-                if (row["ORG_NAME"] != null)
+                if (row.Table.Columns.Contains("ORG_NAME") && row["ORG_NAME"] != null)
                 {
                     model.ORG_NAME = row["ORG_NAME"].ToString();
                 }
 
-                if (row["CITY_NAME"] != null)
+                if (row.Table.Columns.Contains("CITY_NAME") && row["CITY_NAME"] != null)
                 {
                     model.CITY_NAME = row["CITY_NAME"].ToString();
                 }
@@ -379,7 +379,7 @@ namespace ZalbeNo.OracleDAL.FIRE
 		public DataSet GetList(string strWhere)
 		{
 			StringBuilder strSql=new StringBuilder();
-            strSql.Append("select ID,HYD_NO,NAME,ADDR,LON,LAT,A_STATE,SUB_ROAD,PLA_FORM,INT_FORM,I_FORM,SUB_M,M_FORM,M_PRE,M_DIA,FLOW_SIZE,SUP_UNIT,R_PHOTO,P_PHOTO,FOUND_DATE,I_RECORD,ORG_ID,CITY,STATE,A_PER,A_TIME,U_PER,U_TIME,EXTENDCODE1,EXTENDCODE2 ");
+            strSql.Append("select ID,HYD_NO,NAME,ADDR,LON,LAT,A_STATE,SUB_ROAD,PLA_FORM,INT_FORM,I_FORM,SUB_M,M_FORM,M_PRE,M_DIA,FLOW_SIZE,SUP_UNIT,R_PHOTO,P_PHOTO,FOUND_DATE,I_RECORD,ORG_ID,CITY,STATE,A_PER,A_TIME,U_PER,U_TIME,EXTENDCODE1,EXTENDCODE2,IS_COM,IS_ANT,IS_LEAK,IS_IMP,IS_DAM,IS_ID,IS_PAINT,POINT,REMARKS ");
 			strSql.Append(" FROM FIRE_HYDRANT_BAK ");
 			if(strWhere.Trim()!="")
 			{

@@ -608,7 +608,7 @@ namespace ZalbeNo.OracleDAL.FIRE
                 DateSubset += "select '" + DateTime.Now.AddDays(-i).ToString("yyyy-MM-dd HH:mm:ss") + "' D";
             }
             strSql.Append(" with t1 as (" + DateSubset + ")");
-            strSql.Append(" select date_format(t1.d,'%Y-%m') as RIQI, count(t2.L_DATE)  as SL");
+            strSql.Append(" select date_format(t1.d,'%Y-%m-%d') as RIQI, count(t2.L_DATE)  as SL");
             strSql.Append(" from t1 left join (select L_DATE from FIRE_INSPECT ");
             if (strwhere != null && strwhere.Trim() != "")
             {

@@ -312,11 +312,11 @@ namespace ZalbeNo.OracleDAL.FIRE
 				{
 					model.U_TIME=row["U_TIME"].ToString();
 				}
-				if(row["ORG_NAME"]!=null)
+				if (row.Table.Columns.Contains("ORG_NAME") && row["ORG_NAME"] != null)
 				{
 					model.ORG_NAME=row["ORG_NAME"].ToString();
 				}
-				if(row["CITY_NAME"]!=null)
+				if (row.Table.Columns.Contains("CITY_NAME") && row["CITY_NAME"] != null)
 				{
 					model.CITY_NAME=row["CITY_NAME"].ToString();
 				}

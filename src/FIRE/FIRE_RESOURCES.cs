@@ -25,8 +25,7 @@ namespace ZalbeNo.OracleDAL.FIRE
         {
 
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select ID,NUM,NAME,TYPE,ADDR,LON,LAT,GPS,ORG_ID,STA_ID,DVC_SN from FIRE_RESOURCES ");
-            strSql.Append(" where ");
+            strSql.Append("select ID,NUM,NAME,TYPE,ADDR,LON,LAT,GPS,ORG_ID,STA_ID,DVC_SN,COORDINATE_TYPE from FIRE_RESOURCES ");
             MySqlParameter[] parameters = { };
 
             ZalbeNo.Model.FIRE.FIRE_RESOURCES model = new ZalbeNo.Model.FIRE.FIRE_RESOURCES();

@@ -252,10 +252,10 @@ namespace ZalbeNo.OracleDAL.FIRE
                 model.A_TIME = row["A_TIME"] == null ? "" : row["A_TIME"].ToString();
                 model.U_PER = row["U_PER"] == null ? "" : row["U_PER"].ToString();
                 model.U_TIME = row["U_TIME"] == null ? "" : row["U_TIME"].ToString();
-                model.SOU_TYPE_NAME = row["SOU_TYPE_NAME"] == null ? "" : row["SOU_TYPE_NAME"].ToString();
-                model.SOU_FORM_NAME = row["SOU_FORM_NAME"] == null ? "" : row["SOU_FORM_NAME"].ToString();
-                model.ORG_NAME = row["ORG_NAME"] == null ? "" : row["ORG_NAME"].ToString();
-                model.CITY_NAME = row["CITY_NAME"] == null ? "" : row["CITY_NAME"].ToString();
+                model.SOU_TYPE_NAME = !row.Table.Columns.Contains("SOU_TYPE_NAME") || row["SOU_TYPE_NAME"] == null ? "" : row["SOU_TYPE_NAME"].ToString();
+                model.SOU_FORM_NAME = !row.Table.Columns.Contains("SOU_FORM_NAME") || row["SOU_FORM_NAME"] == null ? "" : row["SOU_FORM_NAME"].ToString();
+                model.ORG_NAME = !row.Table.Columns.Contains("ORG_NAME") || row["ORG_NAME"] == null ? "" : row["ORG_NAME"].ToString();
+                model.CITY_NAME = !row.Table.Columns.Contains("CITY_NAME") || row["CITY_NAME"] == null ? "" : row["CITY_NAME"].ToString();
                 model.COORDINATE_TYPE = row["COORDINATE_TYPE"] == null ? "" : row["COORDINATE_TYPE"].ToString();
             }
             return model;
