@@ -136,7 +136,7 @@ namespace ZalbeNo.OracleDAL.FIRE
         public ZalbeNo.Model.FIRE.FIRE_EXPERT GetModel(string ID)
         {
             StringBuilder builder = new StringBuilder();
-            builder.Append("select ID,NAME,FIELD,PROF,UNIT_NAME,UNIT_ADDR,M_PHONE,F_PHONE,A_PER,A_TIME,U_PER,U_TIME,EXTENDCODE1,EXTENDCODE2 from FIRE_EXPERT ");
+            builder.Append("select ID,NAME,FIELD,PROF,UNIT_NAME,UNIT_ADDR,M_PHONE,F_PHONE,A_PER,A_TIME,U_PER,U_TIME,PHOTO,ORG_ID,EXTENDCODE1,EXTENDCODE2 from FIRE_EXPERT ");
             builder.Append(" where ID=@ID ");
             MySqlParameter[] parameters = new MySqlParameter[] { new MySqlParameter("@ID", MySqlDbType.VarChar, 0x24) };
             parameters[0].Value = ID;

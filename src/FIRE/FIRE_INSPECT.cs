@@ -257,7 +257,7 @@ namespace ZalbeNo.OracleDAL.FIRE
         {
 
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select ID,CN_ID,CN_NAME,L_DATE,L_TIME,SN_ID,SN_NAME,FID,L_STATE,L_WORK,ADDR,LON,LAT,ORG_ID,EXTENDCODE1,EXTENDCODE2,EXTENDCODE3,EXTENDCODE4,EXTENDCODE5,EXTENDCODE6,A_PHOTO,FORMAT from FIRE_INSPECT ");
+            strSql.Append("select ID,CN_ID,CN_NAME,L_DATE,L_TIME,SN_ID,SN_NAME,FID,L_STATE,L_WORK,ADDR,LON,LAT,ORG_ID,EXTENDCODE1,EXTENDCODE2,EXTENDCODE3,EXTENDCODE4,EXTENDCODE5,EXTENDCODE6,A_PHOTO,FORMAT,LEAVE_PER,LEAVE_NUM from FIRE_INSPECT ");
             strSql.Append(" where ID=@ID ");
             MySql.Data.MySqlClient.MySqlParameter[] parameters = {
 					new MySql.Data.MySqlClient.MySqlParameter("@ID", ID)};
