@@ -411,7 +411,7 @@ namespace ZalbeNo.OracleDAL
         public void QueryProc(int PageIndex, int PageSize, string strwhere, string order)
         {
             int total = 0;
-            SqlPagerHelperOra.Select(PageSize, PageIndex, ref total, "ZHSQ_DEVICE_INFO", "*", null, null, null);
+            SqlPagerHelperOra.Select(PageSize, PageIndex, out total, "ZHSQ_DEVICE_INFO", "*", null, null, null);
         }
         #endregion  BasicMethod
         #endregion  BasicMethod

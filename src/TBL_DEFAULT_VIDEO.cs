@@ -5,6 +5,7 @@ using System.Text;
 using MySql.Data.MySqlClient;
 using ZalbeNo.IDAL;
 using ZalbeNo.Common;
+using MySqlHelper = ZalbeNo.Common.MySqlHelper;
 namespace ZalbeNo.OracleDAL
 {
 	/// <summary>
