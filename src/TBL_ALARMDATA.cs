@@ -672,7 +672,7 @@ namespace ZalbeNo.OracleDAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append(" select * from ( select l.*,e.org_id,e.id as emp_id,d.title as dic_text , ta.leave_id from OA_LEAVE l");
-            strSql.Append(" left join TBL_SYS_EMP e on e.IS_ADMIN='0' and replace(l.ppl_id,'u_') = e.users_uid");
+            strSql.Append(" left join TBL_SYS_EMP e on e.IS_ADMIN='0' and replace(l.ppl_id,'u_','') = e.users_uid");
             strSql.Append(" left join DICTIONARY d on l.L_TYPE = d.id");
             strSql.Append(" left join tbl_alarmdata ta on l.id = ta.leave_id");
             strSql.Append(" where l.state = '1' and(l.IS_RETURN != '2' or l.IS_RETURN is null) and l.E_TIME< @ETIME");

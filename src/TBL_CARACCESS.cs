@@ -441,7 +441,7 @@ namespace ZalbeNo.OracleDAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("SELECT * FROM ( ");
-            strSql.Append(" SELECT ROW_Decimal() OVER (");
+            strSql.Append(" SELECT ROW_NUMBER() OVER (");
             if (!string.IsNullOrEmpty(orderby.Trim()))
             {
                 strSql.Append("order by T." + orderby);
@@ -518,7 +518,7 @@ namespace ZalbeNo.OracleDAL
             
             StringBuilder strSql = new StringBuilder();
             strSql.Append(" with t1 as( ");
-            strSql.Append(" SELECT s.* from TBL_CARACCESS s  , (select get_Org_child_list(@OrgId) cids) s  ");
+            strSql.Append(" SELECT s.* from TBL_CARACCESS s  , (select get_Org_child_list(@OrgId) cids) c  ");
           
             strSql.Append(" where "+ strwhere+" ORDER BY START_TIME desc limit " + iStart.ToString() + " , " + PageSize.ToString() + " )    "
                 + @" SELECT t1.*,o.ORG_NAME,c.liableman,o1.ORG_NAME dept_name  from t1 
@@ -541,7 +541,7 @@ namespace ZalbeNo.OracleDAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append(@"SELECT CAR_PLATE,ORG_NAME,START_TIME,case INOROUT when '0' then  '进' when  '1' then '出' else '' end INOROUT,decode(CLASS, '0', '公务用车', '1', '执勤用车', '2', '地方车', '') CLASS,DEPT,LIABLEMAN FROM (SELECT tt.* FROM (  ");
-            strSql.Append(@"SELECT t.*，(select o.org_name from fire_org o where o.org_id = t.org_id ) org_name,   ");
+            strSql.Append(@"SELECT t.*,(select o.org_name from fire_org o where o.org_id = t.org_id ) org_name,   ");
             strSql.Append(@"(select c.liableman from tbl_sys_car c where c.car_num = t.CAR_PLATE and c.class=2) LIABLEMAN,   ");
             strSql.Append(@"(select f.org_name from ((select e.car_num, e.dept_id,d.org_name from  tbl_sys_car e left join fire_org d on d.org_id=e.dept_id where e.dept_id is not null and  e.class=0)) f where f.car_num = t.CAR_PLATE) dept  FROM TBL_CARACCESS t  ");
             if (strwhere != null && strwhere != "")
@@ -700,7 +700,7 @@ namespace ZalbeNo.OracleDAL
             StringBuilder strSql = new StringBuilder();
             strSql.Append(@"with t1 as(select '0' as class,'0'as inorout union all select '0','1' union all select '1','0' union all select '1','1' union all select '2','0' union all select '2','1')");
             strSql.Append(@" select t1.class  ,t1.inorout ,IFNULL(t2.num,0) NUM from t1 left join(select t.class ,t.inorout ,count(t.id) as num from tbl_caraccess t");
-            strSql.Append(@" where" + strWhere);
+            strSql.Append(@" where " + strWhere);
             strSql.Append(@" group by t.class,t.inorout ) t2 on t1.class=t2.class and t1.inorout=t2.inorout  order by class,inorout");
             return MySqlHelper.QueryTable(strSql.ToString());
 

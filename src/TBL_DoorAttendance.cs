@@ -491,6 +491,7 @@ namespace ZalbeNo.OracleDAL
                     users_uid = dtLoad.Rows[0]["users_uid"]?.ToString() ?? "";
                     org_id = dtLoad.Rows[0]["org_id"]?.ToString() ?? "";
                     during_access_period = dtLoad.Rows[0]["during_access_period"]?.ToString() ?? "";
+                    alarm_des = "" + emp_name + "【不假外出】";
 
                     string leaveSql = " SELECT ID from oa_leave WHERE PPL_ID = @users_uid and S_TIME <= now() and E_TIME >=now() and state = '1' and is_return != '2' ";
                     MySqlParameter[] leavePara =

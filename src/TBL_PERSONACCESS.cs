@@ -259,11 +259,11 @@ namespace ZalbeNo.OracleDAL
                 {
                     model.CLOSEUP_PIC = (byte[])row["CLOSEUP_PIC"];
                 }
-                if (row["ORG_NAME"] != null)
+                if (row.Table.Columns.Contains("ORG_NAME") && row["ORG_NAME"] != null)
                 {
                     model.ORG_NAME = row["ORG_NAME"].ToString();
                 }
-                if (row["CAMERA_NAME"] != null)
+                if (row.Table.Columns.Contains("CAMERA_NAME") && row["CAMERA_NAME"] != null)
                 {
                     model.CAMERA_NAME = row["CAMERA_NAME"].ToString();
                 }

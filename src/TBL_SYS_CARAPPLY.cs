@@ -452,7 +452,7 @@ namespace ZalbeNo.OracleDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("SELECT * FROM ( ");
-			strSql.Append(" SELECT ROW_Decimal() OVER (");
+			strSql.Append(" SELECT ROW_NUMBER() OVER (");
 			if (!string.IsNullOrEmpty(orderby.Trim()))
 			{
 				strSql.Append("order by T." + orderby );
@@ -863,7 +863,7 @@ namespace ZalbeNo.OracleDAL
         public bool DeleteCarApplyById(string id)
         {
             string sql1 = "delete from TBL_SYS_CARAPPLY where ID = '"+SqlEscape(id)+"'";
-            string sql2 = "delete from WORKFLOWTASK t where instanceid = '"+SqlEscape(id)+"'";
+            string sql2 = "delete from WORKFLOWTASK where instanceid = '"+SqlEscape(id)+"'";
             List<string> L = new List<string>();
             L.Add(sql1);
             L.Add(sql2);
