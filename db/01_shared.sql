@@ -27,16 +27,19 @@ CREATE TABLE FIRE_ORG (
   EXTENDCODE3 varchar(50),
   EXTENDCODE4 varchar(50),
   EXTENDCODE5 varchar(50),
-  TYPE varchar(200),
-  SORT varchar(200),
+  TYPE int,
+  SORT int,
   CHARGELEADER varchar(200),
   LEADER varchar(200),
   ALL_NUM varchar(200),
   INTRODUCTION varchar(200),
-  INPREPARATION varchar(200),
+  INPREPARATION int,
   COUNTY varchar(200),
-  ALTITUDE varchar(200),
-  UNITTRAININGTYPE varchar(200),
+  ALTITUDE int,
+  UNITTRAININGTYPE int,
+  ISORG varchar(1),
+  PIDS varchar(1000),
+  CHILDSLENGTH int,
   CHARGELEADER_BAK varchar(200),
   LEADER_BAK varchar(200),
   PRIMARY KEY (ORG_ID)
@@ -403,11 +406,14 @@ CREATE TABLE WORKFLOWTASK (
   PRIMARY KEY (ID)
 );
 
--- Organisation functions over FIRE_ORG (PID is the parent; TYPE '1' is a department, else an organisation).
+-- Organisation functions over FIRE_ORG (PID is the parent; TYPE 0 is an organisation, 1 a department).
 -- Each returns comma-joined ORG_IDs, for use with find_in_set.
+-- get_Org_child_list gives everything below (callers pick organisations with type = '0', departments with
+-- type = '1'); get_Org_child_Dept_list gives an organisation's own departments only, without the organisations
+-- below it (TBL_CAMERA uses it when the subordinate units are not asked for, get_Org_child_list when they are).
 DELIMITER $$
 
--- the organisation and every organisation below it, departments left out
+-- the organisation and everything below it: organisations and departments
 CREATE FUNCTION get_Org_child_list(rootId varchar(4000)) RETURNS text
 READS SQL DATA
 BEGIN
@@ -415,7 +421,7 @@ BEGIN
   WITH RECURSIVE c (ORG_ID) AS (
     SELECT rootId
     UNION
-    SELECT o.ORG_ID FROM FIRE_ORG o JOIN c ON o.PID = c.ORG_ID WHERE IFNULL(o.TYPE, '0') <> '1'
+    SELECT o.ORG_ID FROM FIRE_ORG o JOIN c ON o.PID = c.ORG_ID
   )
   SELECT GROUP_CONCAT(ORG_ID) INTO ids FROM c;
   RETURN ids;
@@ -429,13 +435,13 @@ BEGIN
   WITH RECURSIVE c (ORG_ID) AS (
     SELECT ORG_ID FROM FIRE_ORG WHERE find_in_set(ORG_ID, rootIds)
     UNION
-    SELECT o.ORG_ID FROM FIRE_ORG o JOIN c ON o.PID = c.ORG_ID WHERE IFNULL(o.TYPE, '0') <> '1'
+    SELECT o.ORG_ID FROM FIRE_ORG o JOIN c ON o.PID = c.ORG_ID
   )
   SELECT GROUP_CONCAT(ORG_ID) INTO ids FROM c;
   RETURN ids;
 END$$
 
--- the organisation and everything below it, departments included
+-- the organisation and its departments (and theirs), not the organisations below it
 CREATE FUNCTION get_Org_child_Dept_list(rootId varchar(4000)) RETURNS text
 READS SQL DATA
 BEGIN
@@ -443,7 +449,7 @@ BEGIN
   WITH RECURSIVE c (ORG_ID) AS (
     SELECT rootId
     UNION
-    SELECT o.ORG_ID FROM FIRE_ORG o JOIN c ON o.PID = c.ORG_ID
+    SELECT o.ORG_ID FROM FIRE_ORG o JOIN c ON o.PID = c.ORG_ID WHERE o.TYPE = 1
   )
   SELECT GROUP_CONCAT(ORG_ID) INTO ids FROM c;
   RETURN ids;
@@ -457,7 +463,7 @@ BEGIN
   WITH RECURSIVE c (ORG_ID) AS (
     SELECT ORG_ID FROM FIRE_ORG WHERE find_in_set(ORG_ID, rootIds)
     UNION
-    SELECT o.ORG_ID FROM FIRE_ORG o JOIN c ON o.PID = c.ORG_ID
+    SELECT o.ORG_ID FROM FIRE_ORG o JOIN c ON o.PID = c.ORG_ID WHERE o.TYPE = 1
   )
   SELECT GROUP_CONCAT(ORG_ID) INTO ids FROM c;
   RETURN ids;

@@ -56,3 +56,12 @@ CREATE TABLE FIRE_SHIFTSMANS (
   EMP_MOBILE varchar(50),
   PRIMARY KEY (ID)
 );
+
+-- an area code without its trailing zeros ('370100' -> '3701'), the prefix of the codes below it (FIRE_ORG.GetAreaList2)
+DELIMITER $$
+CREATE FUNCTION udf_Remove_End_Zero(code varchar(50)) RETURNS varchar(50)
+DETERMINISTIC
+BEGIN
+  RETURN TRIM(TRAILING '0' FROM code);
+END$$
+DELIMITER ;

@@ -286,7 +286,7 @@ namespace ZalbeNo.OracleDAL.FIRE
 				{
 					model.EXTENDCODE5=row["EXTENDCODE5"].ToString();
 				}
-                if (row["ORG_NAME"] != null)
+                if (row.Table.Columns.Contains("ORG_NAME") && row["ORG_NAME"] != null)
                 {
                     model.ORG_NAME = row["ORG_NAME"].ToString();
                 }

@@ -381,7 +381,7 @@ namespace ZalbeNo.OracleDAL.FIRE
                 {
                     model.EXTENDCODE5=row["EXTENDCODE5"].ToString();
                 }
-                if (row["TYPE"] != null)
+                if (row["TYPE"] != null && row["TYPE"].ToString() != "")
                 {
                     model.TYPE = decimal.Parse(row["TYPE"].ToString());
                 }
@@ -534,6 +534,7 @@ namespace ZalbeNo.OracleDAL.FIRE
                 strSql.Append(" order by type desc,sort desc ");
             }
             start = start < 0 ? 0 : start;
+            strSql.Append(" limit " + start + ", " + PageSize);
             DataTable dt = MySqlHelper.QueryTable(strSql.ToString());
             return dt;
         }

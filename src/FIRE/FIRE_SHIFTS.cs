@@ -665,16 +665,16 @@ namespace ZalbeNo.OracleDAL.FIRE
         {
             var getDate = DateTime.Now;
             getDate = getDate.AddMinutes(-20);
-            var beginTime = getDate.ToString();
+            var beginTime = getDate.ToString("yyyy-MM-dd HH:mm:ss");
             getDate = DateTime.Now;
             getDate = getDate.AddMinutes(15);
-            var endTime = getDate.ToString();
+            var endTime = getDate.ToString("yyyy-MM-dd HH:mm:ss");
             var strSql = new StringBuilder();
             strSql.Append("SELECT count(1) ");
             strSql.Append(" FROM FIRE_SHIFTS t ");
             strSql.Append(" WHERE t.id =@id ");
             strSql.Append(" AND t.extendcode3 =@ifid ");
-            strSql.Append(" AND date(t.o_date) between '@startTime' and '@endTime'  ");
+            strSql.Append(" AND t.o_date between @startTime and @endTime  ");
             MySql.Data.MySqlClient.MySqlParameter[] parameters = {
                                                                      new MySql.Data.MySqlClient.MySqlParameter("@id", id),
                                                                      new MySql.Data.MySqlClient.MySqlParameter("@ifid", ifid),
@@ -799,7 +799,7 @@ namespace ZalbeNo.OracleDAL.FIRE
         public DataTable expExcel(string strwhere)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append(" select (@i:=@i+1) as SORT,t.O_DATE,t.SENTRY,t.O_NAME,t.O_FPR,t.TO_DATE,t.TO_TIME, case t.to_state when '0' then '未交接' when '1' then '交接超时' when '2' then '交接成功' when '3' then '缺岗' else '' end TO_STATENAME from FIRE_SHIFTS t,(SELECT @i:= 0) AS i ");
+            strSql.Append(" select ROW_NUMBER() OVER () as SORT,t.O_DATE,t.SENTRY,t.O_NAME,t.O_FPR,t.TO_DATE,t.TO_TIME, case t.to_state when '0' then '未交接' when '1' then '交接超时' when '2' then '交接成功' when '3' then '缺岗' else '' end TO_STATENAME from FIRE_SHIFTS t ");
             strSql.Append(" where "+strwhere);
             return MySqlHelper.QueryTable(strSql.ToString());
         }
@@ -812,7 +812,7 @@ namespace ZalbeNo.OracleDAL.FIRE
             strSql.Append(" select e.emp_name from");
             strSql.Append(" (select *  from FIRE_SHIFTS t");
             strSql.Append(" where "+strwhere);
-            strSql.Append(" )s left join tbl_sys_emp e on instr(',' || s.O_UID || ',', ',' || e.users_uid || ',') > 0)");
+            strSql.Append(" )s left join tbl_sys_emp e on instr(',' || s.O_UID || ',', ',' || e.users_uid || ',') > 0");
             return MySqlHelper.QueryTable(strSql.ToString());
         }
         /// <summary>
