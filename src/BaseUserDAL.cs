@@ -264,7 +264,7 @@ namespace ZalbeNo.OracleDAL
         public void QueryProc(int PageIndex, int PageSize, string strwhere, string order)
         { 
             int pageCount = 0; 
-            SqlPagerHelperOra.Select(PageSize, PageIndex, ref pageCount, "TBL_BASE_USERS", "*",null, null, null);
+            SqlPagerHelperOra.Select(PageSize, PageIndex, out pageCount, "TBL_BASE_USERS", "*",null, null, null);
         }
         #endregion
 

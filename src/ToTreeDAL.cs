@@ -20,7 +20,7 @@ namespace ZalbeNo.OracleDAL
             if (!DBNull.Value.Equals(dr["id"])) tModel.id = dr["id"].ToString();
             if (!DBNull.Value.Equals(dr["name"])) tModel.name = dr["name"].ToString();
             if (!DBNull.Value.Equals(dr["pId"])) tModel.pId = dr["pId"].ToString();
-            if (!DBNull.Value.Equals(dr["chkDisabled"])) tModel.chkDisabled = dr["chkDisabled"].ToString();
+            if (dr.Table.Columns.Contains("chkDisabled") && !DBNull.Value.Equals(dr["chkDisabled"])) tModel.chkDisabled = dr["chkDisabled"].ToString();
             return tModel;
         }
         private List<TreeNodeModel> DataTableToTreeList(DataTable dt)

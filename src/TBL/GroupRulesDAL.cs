@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
+using MySqlHelper = ZalbeNo.Common.MySqlHelper;
 
 namespace ZalbeNo.OracleDAL.TBL
 {

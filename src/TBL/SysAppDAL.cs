@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Text;
+using MySqlHelper = ZalbeNo.Common.MySqlHelper;
 
 namespace ZalbeNo.OracleDAL.TBL
 {

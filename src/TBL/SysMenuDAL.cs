@@ -459,7 +459,7 @@ namespace ZalbeNo.OracleDAL.TBL
         public void QueryProc(int PageIndex, int PageSize, string strwhere, string order)
         {
             int totalRecord = 0;
-            SqlPagerHelperOra.Select(PageSize, PageIndex, ref totalRecord, "TBL_SYS_MENU", "*", null,
+            SqlPagerHelperOra.Select(PageSize, PageIndex, out totalRecord, "TBL_SYS_MENU", "*", null,
                                null, null);
         }
         #endregion

@@ -4,6 +4,7 @@ using MySql.Data.MySqlClient;
 using System.Text;
 using ZalbeNo.IDAL.TBL;
 using ZalbeNo.Model.TBL;
+using MySqlHelper = ZalbeNo.Common.MySqlHelper;
 
 namespace ZalbeNo.OracleDAL.TBL
 {

@@ -6,6 +6,7 @@ using ZalbeNo.Model.TBL;
 using ZalbeNo.IDAL.TBL;
 using System.Data;
 using System.Text;
+using MySqlHelper = ZalbeNo.Common.MySqlHelper;
 
 namespace ZalbeNo.OracleDAL.TBL
 {
@@ -221,7 +222,7 @@ namespace ZalbeNo.OracleDAL.TBL
         public void QueryProc(int PageIndex, int PageSize, string strwhere, string order)
         {
             int RecordCount = 0;
-            SqlPagerHelperOra.Select(PageSize, PageIndex, ref RecordCount, "TBL_SYS_ROLEPERM", "*", null, null, null);
+            SqlPagerHelperOra.Select(PageSize, PageIndex, out RecordCount, "TBL_SYS_ROLEPERM", "*", null, null, null);
         }
         #endregion
 
