@@ -39,6 +39,7 @@ CREATE TABLE FIRE_ORG (
   UNITTRAININGTYPE varchar(200),
   CHARGELEADER_BAK varchar(200),
   LEADER_BAK varchar(200),
+  CHILDSLENGTH int,
   PRIMARY KEY (ORG_ID)
 );
 
@@ -311,7 +312,7 @@ CREATE TABLE TBL_SYS_ORG (
 );
 
 CREATE TABLE TBL_SYS_USERS (
-  ID varchar(200),
+  ID varchar(200) NOT NULL DEFAULT (uuid()),
   USERS_UID varchar(200),
   USERS_PWD varchar(200),
   USERS_NAME varchar(200),
