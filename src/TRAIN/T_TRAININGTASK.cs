@@ -247,7 +247,7 @@ namespace ZalbeNo.OracleDAL.TRAIN
         public DataSet NewGetModel(string ID)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select * from train_task ");
+            strSql.Append("select * from T_TRAININGTASK ");
             strSql.Append(" where ID=@ID ");
             MySql.Data.MySqlClient.MySqlParameter[] parameters = {
 					new MySql.Data.MySqlClient.MySqlParameter("@ID", MySql.Data.MySqlClient.MySqlDbType.VarChar,36)			};

@@ -262,7 +262,7 @@ new MySqlParameter("@CPY_CODE",model.CPY_CODE),
         public void QueryProc(int PageIndex, int PageSize, string strwhere, string order)
         {
             int n = 0;
-            SqlPagerHelperOra.Select(PageSize, PageIndex, ref n, "ZHSQ_CPY_INFO", "*", null, null, null);
+            SqlPagerHelperOra.Select(PageSize, PageIndex, out n, "ZHSQ_CPY_INFO", "*", null, null, null);
         }
 		
 		#endregion

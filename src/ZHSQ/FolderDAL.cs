@@ -151,7 +151,7 @@ namespace ZalbeNo.OracleDAL.ZHSQ
         public ZHSQ_FOLDER_INFO_Model GetModelByCode(string Code)
         {
             ZHSQ_FOLDER_INFO_Model model = null;
-            string sqlText = "select * from ZHSQ_FOLDER_INFO where AREA_CODE=@AREA_CODE";
+            string sqlText = "select * from ZHSQ_FOLDER_INFO where F_CODE=@AREA_CODE";
             MySqlParameter[] parameters = { 
 					new MySqlParameter("@AREA_CODE", MySqlDbType.VarChar,50),};
             parameters[0].Value = Code;

@@ -290,7 +290,7 @@ namespace ZalbeNo.OracleDAL.ZHSQ
         public void QueryProc(int PageIndex, int PageSize, string strwhere, string order)
         {
             int num = 0;
-            SqlPagerHelperOra.Select(PageSize, PageIndex, ref num, "ZHSQ_WARN_PUSH", "*", null, null, null);
+            SqlPagerHelperOra.Select(PageSize, PageIndex, out num, "ZHSQ_WARN_PUSH", "*", null, null, null);
         }
 		#endregion  ExtensionMethod
 		#endregion  ExtensionMethod

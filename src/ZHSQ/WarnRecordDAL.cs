@@ -339,7 +339,7 @@ namespace ZalbeNo.OracleDAL.ZHSQ
         public void QueryProc(int PageIndex, int PageSize, string strwhere, string order)
         {
             int num = 0;
-            SqlPagerHelperOra.Select(PageSize, PageIndex, ref num, "ZHSQ_WARN_RECORD", "*", null, null, null);
+            SqlPagerHelperOra.Select(PageSize, PageIndex, out num, "ZHSQ_WARN_RECORD", "*", null, null, null);
         }
 		#endregion  ExtensionMethod
 		#endregion  ExtensionMethod

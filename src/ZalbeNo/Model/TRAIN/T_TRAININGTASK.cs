@@ -1,0 +1,33 @@
+using System;
+namespace ZalbeNo.Model.TRAIN
+{
+	/// <summary>
+	/// T_TRAININGTASK
+	/// </summary>
+	[Serializable]
+	public partial class T_TRAININGTASK
+	{
+		public T_TRAININGTASK()
+		{}
+		public string ID { get; set; }
+		public string PLANID { get; set; }
+		public string NAME { get; set; }
+		public string SUBJECTCONTENT { get; set; }
+		public string ISDISTINGUISHGENDER { get; set; }
+		public string TRAININGPERSON { get; set; }
+		public string TRAINIGDATE { get; set; }
+		public string EXTENDONE { get; set; }
+		public string EXTENDTWO { get; set; }
+		public string EXTENDTHREE { get; set; }
+		public string EXTENDFOUR { get; set; }
+		public string EXTENDFIVE { get; set; }
+		public string LEADTRAINING { get; set; }
+		public string ORG_ID { get; set; }
+		public string ORG_NAME { get; set; }
+		public string SUBJECTCONTENT_NAME { get; set; }
+		public string TRAININGPERSON_NAME { get; set; }
+		public string LEADTRAINING_NAME { get; set; }
+		public string STATE { get; set; }
+		public string FILES { get; set; }
+	}
+}
