@@ -764,7 +764,7 @@ namespace ZalbeNo.OracleDAL.TRAIN
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select * from (select t.* from T_TRAININGSCORE t where "+ strWhere);
-            strSql.Append(" order by t.trainigdate desc) t limit 0, 1 ");
+            strSql.Append(" order by t.trainigdate desc limit 0, 1) t ");
             return MySqlHelper.Query(strSql.ToString());
         }
         #endregion  BasicMethod
