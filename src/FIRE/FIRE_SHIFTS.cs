@@ -799,7 +799,7 @@ namespace ZalbeNo.OracleDAL.FIRE
         public DataTable expExcel(string strwhere)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append(" select ROW_NUMBER() OVER () as SORT,t.O_DATE,t.SENTRY,t.O_NAME,t.O_FPR,t.TO_DATE,t.TO_TIME, case t.to_state when '0' then '未交接' when '1' then '交接超时' when '2' then '交接成功' when '3' then '缺岗' else '' end TO_STATENAME from FIRE_SHIFTS t ");
+            strSql.Append(" select (@i:=@i+1) as SORT,t.O_DATE,t.SENTRY,t.O_NAME,t.O_FPR,t.TO_DATE,t.TO_TIME, case t.to_state when '0' then '未交接' when '1' then '交接超时' when '2' then '交接成功' when '3' then '缺岗' else '' end TO_STATENAME from FIRE_SHIFTS t,(SELECT @i:= 0) AS i ");
             strSql.Append(" where "+strwhere);
             return MySqlHelper.QueryTable(strSql.ToString());
         }

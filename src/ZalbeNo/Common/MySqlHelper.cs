@@ -15,7 +15,7 @@ namespace ZalbeNo.Common
         /// 连接字符串：环境变量 ZALBENO_DB，缺省为 db/setup.sh 启动的本机 MariaDB
         /// </summary>
         public static string connectionString = Environment.GetEnvironmentVariable("ZALBENO_DB")
-            ?? "server=127.0.0.1;port=3306;user id=zalbeno;password=zalbeno;database=zalbeno;charset=utf8mb4;SslMode=Disabled;AllowPublicKeyRetrieval=true";
+            ?? "server=127.0.0.1;port=3306;user id=zalbeno;password=zalbeno;database=zalbeno;charset=utf8mb4;SslMode=Disabled;AllowPublicKeyRetrieval=true;Allow User Variables=true";
 
         public static int ExecuteSql(string SQLString, params MySqlParameter[] cmdParms)
         {
