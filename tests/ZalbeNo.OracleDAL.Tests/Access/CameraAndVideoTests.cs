@@ -36,20 +36,20 @@ namespace ZalbeNo.OracleDAL.Tests
         }
 
         [Fact]
-        public void OrganisationListsLeaveDepartmentsOutOrTakeThemIn()
+        public void SubordinateUnitsAreListedOnlyWhenAskedFor()
         {
             string root = Db.NewId(), squad = Db.NewId(), dept = Db.NewId();
-            Db.Run("insert into FIRE_ORG (ORG_ID,PID,TYPE) values ('" + root + "','','0'),('" + squad + "','" + root + "','0'),('" + dept + "','" + root + "','1')");
-            Camera atSquad = new Camera { ID = Db.NewId(), C_NO = "1", ORG_ID = squad, EXTEND2 = "1", deviceSerial = "S1", channelId = "7" };
-            Camera atDept = new Camera { ID = Db.NewId(), C_NO = "2", ORG_ID = dept, EXTEND2 = "2" };
+            Db.Run("insert into FIRE_ORG (ORG_ID,PID,TYPE) values ('" + root + "','',0),('" + squad + "','" + root + "',0),('" + dept + "','" + root + "',1)");
+            Camera atSquad = new Camera { ID = Db.NewId(), C_NO = "1", ORG_ID = squad, EXTEND2 = "1" };
+            Camera atDept = new Camera { ID = Db.NewId(), C_NO = "2", ORG_ID = dept, EXTEND2 = "2", deviceSerial = "S1", channelId = "7" };
             Assert.True(dal.Add(atSquad) && dal.Add(atDept));
             string where = "find_in_set(t.org_id,cids)";
 
-            Camera only = dal.QueryList2(1, 10, where, root, "1").Single();
-            Assert.Equal(new[] { atSquad.ID, "S1", "7" }, new[] { only.ID, only.deviceSerial, only.channelId });
-            Assert.Equal(2, dal.QueryList2(1, 10, where, root, "0").Count);
-            Assert.Equal(new[] { atSquad, atDept }.OrderBy(c => c.ORG_ID, System.StringComparer.Ordinal).Select(c => c.ID), dal.QueryList(1, 10, where, root, "0").Select(c => c.ID));
-            Assert.Equal(1, dal.GetRecordCount("find_in_set(org_id,cids)", root, "1"));
+            Camera own = dal.QueryList2(1, 10, where, root, "0").Single();
+            Assert.Equal(new[] { atDept.ID, "S1", "7" }, new[] { own.ID, own.deviceSerial, own.channelId });
+            Assert.Equal(2, dal.QueryList2(1, 10, where, root, "1").Count);
+            Assert.Equal(new[] { atSquad, atDept }.OrderBy(c => c.ORG_ID, System.StringComparer.Ordinal).Select(c => c.ID), dal.QueryList(1, 10, where, root, "1").Select(c => c.ID));
+            Assert.Equal(1, dal.GetRecordCount("find_in_set(org_id,cids)", root, "0"));
 
             Assert.True(dal.DeleteList(atSquad.ID + "," + atDept.ID));
             Db.Run("delete from FIRE_ORG where ORG_ID in ('" + root + "','" + squad + "','" + dept + "')");
