@@ -3,6 +3,7 @@ using ZalbeNo.IDAL;
 using ZalbeNo.Model;
 using ZalbeNo.Model.OA;
 using MySql.Data.MySqlClient;
+using MySqlHelper = ZalbeNo.Common.MySqlHelper;
 using System;
 using System.Collections.Generic;
 using System.Data;
