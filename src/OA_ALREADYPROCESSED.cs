@@ -185,7 +185,7 @@ namespace ZalbeNo.OracleDAL
         {
 
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select ID,TASK_ID,TASK_TYPE,PPL_ID,PPL_NAME,R_TIME,SORT,STATE,A_TIME,A_OPINION from OA_ALREADYPROCESSED ");
+            strSql.Append("select ID,TASK_ID,TASK_TYPE,PPL_ID,PPL_NAME,R_TIME,SORT,STATE,A_TIME,A_OPINION,APPLE_ID,APPLE_NAME from OA_ALREADYPROCESSED ");
             strSql.Append(" where ID=@ID ");
             MySqlParameter[] parameters = {
 					new MySqlParameter("@ID", MySqlDbType.VarChar,36)			};

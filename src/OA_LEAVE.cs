@@ -416,7 +416,7 @@ namespace ZalbeNo.OracleDAL
         {
             StringBuilder strSql=new StringBuilder();
             strSql.Append("SELECT * FROM ( ");
-            strSql.Append(" SELECT ROW_Int32() OVER (");
+            strSql.Append(" SELECT ROW_NUMBER() OVER (");
             if (!string.IsNullOrEmpty(orderby.Trim()))
             {
                 strSql.Append("order by T." + orderby );
@@ -583,7 +583,7 @@ namespace ZalbeNo.OracleDAL
         /// <returns></returns>
         public DataTable getOrgTree2(string orgId)
         {
-            string sql = @"select o.org_id ID,o.org_name NAME , o.pid PID, 'org' TYPE,o.org_no sort ,'' sex ,'' age from fire_org o ,(select get_Org_child_list('" + EscapeValue(orgId) + @"') cids ) s where (o.type = '1' or o.org_id = '" + EscapeValue(orgId) + @"' ) and find_in_set(org_id,cids) union select e.users_uid ID,e.emp_name name,IF(ISNULL(e.dept_id) = 1 || LENGTH(trim(e.dept_id)) = 0, e.ORG_ID, e.dept_id) as PID ,'emp' TYPE,e.is_leader sort , case e.emp_sex when '男' then '0' when '女' then '1' else '0'end sex  ,date_format(now(), '%Y')-SUBSTR(e.birthday, 1, 4) age  from tbl_sys_emp e where e.org_id = '" + EscapeValue(orgId) + @"' and e.users_uid is not null and is_del != '1' order by sort desc";
+            string sql = @"select o.org_id ID,o.org_name NAME , o.pid PID, 'org' TYPE,o.org_no sort ,'' sex ,'' age from fire_org o ,(select get_Org_child_list('" + EscapeValue(orgId) + @"') cids ) s where (o.type = '1' or o.org_id = '" + EscapeValue(orgId) + @"' ) and find_in_set(org_id,cids) union select e.users_uid ID,e.emp_name name,IF(ISNULL(e.dept_id) = 1 OR LENGTH(trim(e.dept_id)) = 0, e.ORG_ID, e.dept_id) as PID ,'emp' TYPE,e.is_leader sort , case e.emp_sex when '男' then '0' when '女' then '1' else '0'end sex  ,date_format(now(), '%Y')-SUBSTR(e.birthday, 1, 4) age  from tbl_sys_emp e where e.org_id = '" + EscapeValue(orgId) + @"' and e.users_uid is not null and is_del != '1' order by sort desc";
 
             return MySqlHelper.QueryTable(sql);
         }
@@ -1061,7 +1061,7 @@ namespace ZalbeNo.OracleDAL
 
             strSql = string.Format(@"select PPL_NAME,(select dd.DIC_TEXT from tbl_sys_emp a LEFT JOIN tbl_sys_dicdetail dd on dd.MOD_CODE='PROFTYPE' and a.PROF=dd.DIC_VALUE where a.IS_ADMIN='0' and a.users_uid=t.ppl_id) PROF,L_REASON,
                                         L_NUM,S_TIME,E_TIME
-                                        ,round(IFNULL((select now()-(date_add(E_TIME, interval IFNULL(extend,0) day)) from oa_leave a where a.id=t.id and a.IS_RETURN in (1,3)),0),2) OVERDUE from oa_leave t
+                                        ,round(IFNULL((select timestampdiff(SECOND, date_add(E_TIME, interval IFNULL(extend,0) day), now())/86400 from oa_leave a where a.id=t.id and a.IS_RETURN in (1,3)),0),2) OVERDUE from oa_leave t
                                   where 1=1 {0} order by s_time desc",
                   strWhere);
 

@@ -224,7 +224,7 @@ namespace ZalbeNo.OracleDAL.OA
 		{
 			
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("select ID,PPL_ID,PPL_NAME,DAYS,L_REASON,STATE,TITLE,PPL_PHONE,ORG_ID,ORG_NAME,EXTEND1,EXTEND2,EXTEND3,EXTEND4,EXTEND5,EXTEND6 from OA_ANNUAL_LEAVE ");
+			strSql.Append("select ID,PPL_ID,PPL_NAME,DAYS,L_REASON,STATE,TITLE,PPL_PHONE,ORG_ID,ORG_NAME,EXTEND1,EXTEND2,EXTEND3,EXTEND4,EXTEND5,EXTEND6,CREATIONTIME,DEPT_ID,DEPT_NAME from OA_ANNUAL_LEAVE ");
 			strSql.Append(" where ID=@ID ");
 			MySql.Data.MySqlClient.MySqlParameter[] parameters = {
 					new MySql.Data.MySqlClient.MySqlParameter("@ID", MySql.Data.MySqlClient.MySqlDbType.VarChar,36)			};
@@ -336,7 +336,7 @@ namespace ZalbeNo.OracleDAL.OA
 		public DataSet GetList(string strWhere)
 		{
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("select ID,PPL_ID,PPL_NAME,DAYS,L_REASON,STATE,TITLE,PPL_PHONE,ORG_ID,ORG_NAME,EXTEND1,EXTEND2,EXTEND3,EXTEND4,EXTEND5,EXTEND6 ");
+			strSql.Append("select ID,PPL_ID,PPL_NAME,DAYS,L_REASON,STATE,TITLE,PPL_PHONE,ORG_ID,ORG_NAME,EXTEND1,EXTEND2,EXTEND3,EXTEND4,EXTEND5,EXTEND6,CREATIONTIME,DEPT_ID,DEPT_NAME ");
 			strSql.Append(" FROM OA_ANNUAL_LEAVE ");
 			if(strWhere.Trim()!="")
 			{

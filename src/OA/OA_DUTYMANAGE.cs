@@ -597,7 +597,7 @@ namespace ZalbeNo.OracleDAL.OA
         /// </summary>
         public DataTable getDutyToDayByOrgId(string orgId)
         {
-            String nowdate = DateTime.Now.ToShortDateString();
+            String nowdate = DateTime.Now.ToString("yyyy-MM-dd");
             String sql = "select t.*,(SELECT d.DIC_TEXT FROM TBL_SYS_DICDETAIL d WHERE d.MOD_CODE = 'DUTYPROF_TYPE' AND d.DIC_VALUE = t.PROF) PROF_NAME from oa_dutymanage t where t.org_id = @orgId and date_format(t.duty_date,'%Y-%m-%d') = date_format('" + nowdate + "','%Y-%m-%d') order by t.sort ";
             MySqlParameter[] parameters = { new MySqlParameter("@orgId", orgId ?? "") };
             return MySqlHelper.Query(sql, parameters).Tables[0];
@@ -610,7 +610,7 @@ namespace ZalbeNo.OracleDAL.OA
         /// <returns></returns>
         public DataTable getStaDutyHoliday(string whereStr)
         {
-            String sql = "SELECT EMP_ID,EMP_NAME,IFNULL(SUM(case extendcode3 when '-1' then num else 0 end),0) WEEKDAYS,IFNULL(SUM(case extendcode3 when '0' then num else 0 end),0) WEEKEND,IFNULL(SUM(case extendcode3 when '1' then num else 0 end),0) HOLIDAY from ( select t.emp_id, t.emp_name , t.extendcode3, count(*) as num from OA_DUTYMANAGE t where " + whereStr+" group by t.emp_id, t.emp_name, t.extendcode3 ) t GROUP BY emp_id,emp_name,extendcode3 ";
+            String sql = "SELECT EMP_ID,EMP_NAME,IFNULL(SUM(case extendcode3 when '-1' then num else 0 end),0) WEEKDAYS,IFNULL(SUM(case extendcode3 when '0' then num else 0 end),0) WEEKEND,IFNULL(SUM(case extendcode3 when '1' then num else 0 end),0) HOLIDAY from ( select t.emp_id, t.emp_name , t.extendcode3, count(*) as num from OA_DUTYMANAGE t where " + whereStr+" group by t.emp_id, t.emp_name, t.extendcode3 ) t GROUP BY emp_id,emp_name ";
             return MySqlHelper.QueryTable(sql);
         }
     }

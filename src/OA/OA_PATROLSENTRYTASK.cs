@@ -71,7 +71,7 @@ namespace ZalbeNo.OracleDAL.OA
             strSql.Append("CREATEBY=@CREATEBY,");
             strSql.Append("UPDATEDATE=@UPDATEDATE,");
             strSql.Append("UPDATEBY=@UPDATEBY");
-            strSql.Append(" where ");
+            strSql.Append(" where ID=@ID ");
             MySqlParameter[] parameters = {
 					new MySqlParameter("@ID", model.ID),
 					new MySqlParameter("@ORGID", model.ORGID),
@@ -355,7 +355,7 @@ namespace ZalbeNo.OracleDAL.OA
                     strSql.Append(" where id = ");
                     strSql.Append(" @IDS");
                     MySqlParameter[] parameters = {
-					new MySqlParameter("@IDS", ids[i])
+					new MySqlParameter("@IDS", ids[i].Trim().Trim('\''))
 			};
                     dic.Add(parameters, strSql.ToString());
                     #endregion
@@ -366,7 +366,7 @@ namespace ZalbeNo.OracleDAL.OA
                     strTaskInspectSql.Append(" where SENTRYTASKID = ");
                     strTaskInspectSql.Append(" @SENTRYTASKID");
                     MySqlParameter[] inspect = {
-					new MySqlParameter("@SENTRYTASKID", ids[i])
+					new MySqlParameter("@SENTRYTASKID", ids[i].Trim().Trim('\''))
 			};
                     dic.Add(inspect, strTaskInspectSql.ToString());
                     #endregion

@@ -598,9 +598,6 @@ namespace ZalbeNo.OracleDAL.OA
             strSql.Append(" from TBL_SYS_EMP e");
             strSql.Append(" left join OA_PERFORMANCE_PUBLISH b");
             strSql.Append(" on e.IS_ADMIN='0' and b.USERUID = e.users_uid");
-            strSql.Append(" left join OA_PERFORMANCE_RECORD r");
-            strSql.Append(" on b.USERUID = r.USERUID ");
-            strSql.Append(" and date(r.TIME) between  @START_DATE and @END_DATE");
             strSql.Append(" where b.org_id = @ORG_ID");
             strSql.Append(" and b.report_time >= @START_MONTH and b.report_time <=@END_MONTH ");
             strSql.Append(" group by b.useruid, b.username,e.org_id,e.dept_id");

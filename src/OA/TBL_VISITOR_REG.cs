@@ -766,7 +766,7 @@ namespace ZalbeNo.OracleDAL.OA
         {
             string sql = "select 1 as id,CONCAT(vr.NAME,case vr.STATE when '1' then '，审批通过' when '2' then '，审批未通过' else'' end) as label,vr.IDNUMBER as value " +
                 "from tbl_visitor_reg vr where vr.org_id = @ORG_ID " +
-                "and date_format(vr.REGISTERTIME,'%Y-%m-%d %H:%i:%s') >= date_format('" + t1.ToString() + "','%Y-%m-%d %H:%i:%s') and vr.state != '0'";
+                "and date_format(vr.REGISTERTIME,'%Y-%m-%d %H:%i:%s') >= date_format('" + t1.ToString("yyyy-MM-dd HH:mm:ss") + "','%Y-%m-%d %H:%i:%s') and vr.state != '0'";
             MySqlParameter[] parameters = {
 					new MySqlParameter("@ORG_ID", orgId)			};
 
