@@ -278,6 +278,7 @@ CREATE TABLE TBL_SYS_EMP (
   ALL_ANNUAL_LEAVE varchar(200),
   AVAILABLE_ANNUAL_LEAVE varchar(200),
   TAGS varchar(200),
+  TAGS_BAK varchar(200),
   POSTS varchar(200),
   IS_ADMIN varchar(200),
   DURING_ACCESS_PERIOD2 varchar(200),
