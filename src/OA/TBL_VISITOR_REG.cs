@@ -780,7 +780,7 @@ namespace ZalbeNo.OracleDAL.OA
         /// </summary>
         public ZalbeNo.Model.OA.TBL_VISITOR_REG getidnumberModel(string orgId, string idnumber)
         {
-            string sql = "select * from (select HOSTDEPT,VED_MAN,REASON,PHONE,PEOPLENUM,CARID,BELONGINGS,FEEDBACKINFO,SEX from tbl_visitor_reg where IDNUMBER = @IDNUMBER and ORG_ID = @ORG_ID order by REGISTERTIME desc) t1 LIMIT 0,1";
+            string sql = "select * from (select HOSTDEPT,VED_MAN,REASON,PHONE,PEOPLENUM,CARID,BELONGINGS,FEEDBACKINFO,SEX from tbl_visitor_reg where IDNUMBER = @IDNUMBER and ORG_ID = @ORG_ID order by REGISTERTIME desc LIMIT 0,1) t1";
             MySqlParameter[] parameters = {
 					new MySqlParameter("@IDNUMBER", idnumber),
 					new MySqlParameter("@ORG_ID", orgId)			};
