@@ -282,35 +282,3 @@ CREATE TABLE ZHSQ_DEVICE_INFO (
   PRIMARY KEY (ID),
   KEY IX_DEVICE_CODE (DEV_CODE)
 );
-
--- The next two are also named by other modules (tb_util by the fire patrols, DICTIONARY by office
--- work): created here only where no earlier file has, and filled only where empty.
-
--- the hours and months that the statistics join their counts to
-CREATE TABLE IF NOT EXISTS tb_util (
-  cType varchar(20) NOT NULL,
-  cName varchar(20) NOT NULL,
-  cShow varchar(50),
-  PRIMARY KEY (cType, cName)
-);
-INSERT INTO tb_util (cType, cName, cShow)
-SELECT 'hour', LPAD(h.n, 2, '0'), CONCAT(LPAD(h.n, 2, '0'), ':00')
-FROM (SELECT 0 n UNION ALL SELECT 1 UNION ALL SELECT 2 UNION ALL SELECT 3 UNION ALL SELECT 4 UNION ALL SELECT 5
-      UNION ALL SELECT 6 UNION ALL SELECT 7 UNION ALL SELECT 8 UNION ALL SELECT 9 UNION ALL SELECT 10 UNION ALL SELECT 11
-      UNION ALL SELECT 12 UNION ALL SELECT 13 UNION ALL SELECT 14 UNION ALL SELECT 15 UNION ALL SELECT 16 UNION ALL SELECT 17
-      UNION ALL SELECT 18 UNION ALL SELECT 19 UNION ALL SELECT 20 UNION ALL SELECT 21 UNION ALL SELECT 22 UNION ALL SELECT 23) h
-WHERE NOT EXISTS (SELECT 1 FROM tb_util WHERE cType = 'hour');
-INSERT INTO tb_util (cType, cName, cShow)
-SELECT 'month', LPAD(m.n, 2, '0'), CONCAT(m.n, '月')
-FROM (SELECT 1 n UNION ALL SELECT 2 UNION ALL SELECT 3 UNION ALL SELECT 4 UNION ALL SELECT 5 UNION ALL SELECT 6
-      UNION ALL SELECT 7 UNION ALL SELECT 8 UNION ALL SELECT 9 UNION ALL SELECT 10 UNION ALL SELECT 11 UNION ALL SELECT 12) m
-WHERE NOT EXISTS (SELECT 1 FROM tb_util WHERE cType = 'month');
-
--- the workflow's dictionary (leave types and other lists)
-CREATE TABLE IF NOT EXISTS DICTIONARY (
-  ID varchar(50) NOT NULL,
-  PARENTID varchar(50),
-  TITLE varchar(200),
-  SORT int,
-  PRIMARY KEY (ID)
-);
