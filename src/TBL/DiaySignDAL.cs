@@ -1,4 +1,5 @@
 using ZalbeNo.Common;
+using MySqlHelper = ZalbeNo.Common.MySqlHelper;
 using ZalbeNo.IDAL.TBL;
 using ZalbeNo.Model.TBL;
 using MySql.Data.MySqlClient;

@@ -305,7 +305,7 @@ namespace ZalbeNo.OracleDAL.TBL
         public void QueryProc(int PageIndex, int PageSize, string strwhere, string order)
         {
             int Count = 0;
-            SqlPagerHelperOra.Select(PageSize, PageIndex, ref Count, "TBL_SYS_AREA", "*", null, null, null);
+            SqlPagerHelperOra.Select(PageSize, PageIndex, out Count, "TBL_SYS_AREA", "*", null, null, null);
 
         }
 

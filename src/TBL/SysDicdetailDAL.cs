@@ -286,7 +286,7 @@ namespace ZalbeNo.OracleDAL.TBL
         public void QueryProc(int PageIndex, int PageSize, string strwhere, string order)
         {
             int Count = 0;
-            SqlPagerHelperOra.Select(PageSize, PageIndex, ref Count, "TBL_SYS_DICDETAIL", "*", null, null, null);
+            SqlPagerHelperOra.Select(PageSize, PageIndex, out Count, "TBL_SYS_DICDETAIL", "*", null, null, null);
 
         }
 

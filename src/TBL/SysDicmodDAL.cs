@@ -8,6 +8,7 @@ using MySql.Data.MySqlClient;
 using ZalbeNo.Model.TBL;
 using ZalbeNo.IDAL.TBL;
 using ZalbeNo.Common;
+using MySqlHelper = ZalbeNo.Common.MySqlHelper;
 
 namespace ZalbeNo.OracleDAL.TBL
 {

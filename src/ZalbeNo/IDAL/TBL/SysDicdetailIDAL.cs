@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using ZalbeNo.Model.TBL;
+namespace ZalbeNo.IDAL.TBL
+{
+	public interface SysDicdetailIDAL
+	{
+		int Count(string strwhere);
+		TBL_SYS_DICDETAIL_Model GetModelByID(string ID);
+		bool Add(TBL_SYS_DICDETAIL_Model model);
+		bool Delete(string IDList);
+		bool Edit(TBL_SYS_DICDETAIL_Model model);
+		string QueryJsonList(int PageIndex, int PageSize, string strwhere);
+		string QueryJsonList(int PageIndex, int PageSize, string strwhere, string order);
+		List<TBL_SYS_DICDETAIL_Model> QueryList(int PageIndex, int PageSize, string strwhere);
+		List<TBL_SYS_DICDETAIL_Model> QueryList(int PageIndex, int PageSize, string strwhere, string order);
+		DataTable QueryPage(int PageIndex, int PageSize, string strwhere);
+		DataTable QueryPage(int PageIndex, int PageSize, string strwhere, string order);
+		void QueryProc(int PageIndex, int PageSize, string strwhere, string order);
+		DataSet GetList(string strWhere);
+	}
+}
