@@ -388,7 +388,7 @@ namespace ZalbeNo.OracleDAL.TBL
         {
             string sql = "select o.org_id id,o.org_name name , o.pid pid, 'org' type from fire_org o where o.org_id = @orgId or o.pid = @orgId"+
                 " union select s.sta_id id,s.sta_name name,s.org_id pid ,'dept' type from fire_station s " +
-              "where s.org_id in ( select o.org_id id from fire_org o where o.org_id = @orgId or o.pid = @orgId)  ORDER BY o.EXTENDCODE4 ";
+              "where s.org_id in ( select o.org_id id from fire_org o where o.org_id = @orgId or o.pid = @orgId)  ORDER BY (select x.EXTENDCODE4 from fire_org x where x.org_id = id) ";
             MySqlParameter[] parameters = { new MySqlParameter("@orgId", orgId) };
             return MySqlHelper.QueryTable(sql, parameters);
         }
@@ -664,7 +664,7 @@ namespace ZalbeNo.OracleDAL.TBL
             {
                 strSql.Append(" ORDER BY " + order);
             }
-            strSql.Append(" limit " + Count + ", " + PageSize);
+            strSql.Append(" limit " + Count + ", " + PageSize + " ) ss");
             return MySqlHelper.QueryTable(strSql.ToString());
         }
 
@@ -1263,14 +1263,14 @@ namespace ZalbeNo.OracleDAL.TBL
             {
                 strSql.Append(" SELECT o.org_id,o.org_name,o.PID,");
                 strSql.Append(" (SELECT count(e.id) FROM tbl_sys_emp e WHERE e.IS_ADMIN = '0'");
-                strSql.Append(" AND e.org_id in (select org_id from fire_org, (SELECT get_Org_child_list(o.org_id) cids) t where  find_in_set(ORG_ID, cids))  ");
+                strSql.Append(" AND e.org_id in (select org_id from fire_org where find_in_set(ORG_ID, get_Org_child_list(o.org_id)))  ");
                 strSql.Append(" AND e.is_del = '0') sumNum,");
                 strSql.Append(" ( SELECT count(DISTINCT l.ppl_id) FROM oa_leave l WHERE");
-                strSql.Append(" l.ppl_id IN(SELECT ee.users_uid FROM tbl_sys_emp ee WHERE ee.IS_ADMIN = '0' AND ee.org_id in (select org_id from fire_org, (SELECT get_Org_child_list(o.org_id) cids) t where  find_in_set(ORG_ID, cids)) ) ");
+                strSql.Append(" l.ppl_id IN(SELECT ee.users_uid FROM tbl_sys_emp ee WHERE ee.IS_ADMIN = '0' AND ee.org_id in (select org_id from fire_org where find_in_set(ORG_ID, get_Org_child_list(o.org_id))) ) ");
                 strSql.Append(" AND STATE = '1' AND date_format(S_TIME, '%Y-%m-%d %H:%i:%s' ) >= date_format(concat(@findDate, ' 00:00:00'), '%Y-%m-%d %H:%i:%s')");
                 strSql.Append(" AND date_format(E_TIME, '%Y-%m-%d %H:%i:%s' ) <= date_format(concat(@findDate, ' 23:59:59'), '%Y-%m-%d %H:%i:%s')) AS lNum,(");
                 strSql.Append(" SELECT count(DISTINCT t.ppl_id) FROM oa_tolerance t WHERE");
-                strSql.Append(" t.ppl_id IN(SELECT ee.users_uid FROM tbl_sys_emp ee WHERE ee.IS_ADMIN = '0' AND ee.org_id in (select org_id from fire_org, (SELECT get_Org_child_list(o.org_id) cids) t where  find_in_set(ORG_ID, cids)) ) ");
+                strSql.Append(" t.ppl_id IN(SELECT ee.users_uid FROM tbl_sys_emp ee WHERE ee.IS_ADMIN = '0' AND ee.org_id in (select org_id from fire_org where find_in_set(ORG_ID, get_Org_child_list(o.org_id))) ) ");
                 strSql.Append(" AND STATE = '1' AND date_format(S_TIME, '%Y-%m-%d %H:%i:%s' ) >= date_format(concat(@findDate, ' 00:00:00'), '%Y-%m-%d %H:%i:%s')");
                 strSql.Append(" AND date_format(E_TIME, '%Y-%m-%d %H:%i:%s' ) <= date_format(concat(@findDate, ' 23:59:59'), '%Y-%m-%d %H:%i:%s')) AS tNum");
                 strSql.Append(" FROM fire_org o WHERE type = '0' AND o.PID = @orgId");
@@ -1334,7 +1334,7 @@ namespace ZalbeNo.OracleDAL.TBL
                 ,IFNULL(SUM(case PROF when 18 then 1 else 0 end),0) GQGWRY
                 ,IFNULL(SUM(case PROF when 19 then 1 else 0 end),0) XFY
                 from( ");
-            strSql.Append(" select PROF from tbl_sys_emp where IS_ADMIN='0' and");
+            strSql.Append(" select PROF from tbl_sys_emp where IS_ADMIN='0' and ");
             strSql.Append(strWhere);
             strSql.Append(" ) t ");
             return MySqlHelper.QueryTable(strSql.ToString());
@@ -1544,7 +1544,7 @@ namespace ZalbeNo.OracleDAL.TBL
         /// <returns></returns>
         public DataTable getEmpCountByOrgId(string orgId)
         {
-            string sql = "select (select count(1) from tbl_sys_emp e,(select get_Org_child_list(o.org_id) cids ) s where e.is_del != '1' and find_in_set(e.dept_id,cids)) total, o.org_name,o.org_id " +
+            string sql = "select (select count(1) from tbl_sys_emp e where e.is_del != '1' and find_in_set(e.dept_id,get_Org_child_list(o.org_id))) total, o.org_name,o.org_id " +
                 "from fire_org o,(select get_Org_child_list(@orgId) cids ) s where  type = '1' and find_in_set(o.org_id,cids) order by o.sort desc ";
             MySqlParameter[] parameters = { new MySqlParameter("@orgId", orgId) };
             return MySqlHelper.QueryTable(sql, parameters);
@@ -1675,7 +1675,7 @@ namespace ZalbeNo.OracleDAL.TBL
             {
                 strSql.Append(" ORDER BY " + order);
             }
-            strSql.Append(" limit " + Count + ", " + PageSize);
+            strSql.Append(" limit " + Count + ", " + PageSize + " ) ss");
             return MySqlHelper.QueryTable(strSql.ToString());
         }
 

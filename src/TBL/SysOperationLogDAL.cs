@@ -27,7 +27,7 @@ namespace ZalbeNo.OracleDAL.TBL
                 try
                 {
                     //判断是否存在，如果不存在则创建本月表格
-                    string sqlstring = " SELECT count(1) from information_schema.`TABLES` WHERE table_name='" + tableName + "' ";
+                    string sqlstring = " SELECT count(1) from information_schema.`TABLES` WHERE table_schema=database() and table_name='" + tableName + "' ";
                     DataTable dt = MySqlHelper.QueryTable(sqlstring);
                     int count = 0;
                     var tempObj = dt.Rows[0][0] + "";

@@ -247,6 +247,7 @@ namespace ZalbeNo.OracleDAL.TBL
             strSql.Append("SOC_CHS1=@SOC_CHS1,");
             strSql.Append("SOC_CHSTEL1=@SOC_CHSTEL1,");
             strSql.Append("SOC_CHS2=@SOC_CHS2,");
+            strSql.Append("SOC_CHSTEL2=@SOC_CHSTEL2,");
             strSql.Append("SOC_INSURER=@SOC_INSURER,");
             strSql.Append("SOC_EXTS=@SOC_EXTS ");
             strSql.Append(" where ID=@ID");
@@ -269,6 +270,7 @@ namespace ZalbeNo.OracleDAL.TBL
 					new MySqlParameter("@SOC_CHS1",model.SOC_CHS1),
 					new MySqlParameter("@SOC_CHSTEL1",model.SOC_CHSTEL1),
 					new MySqlParameter("@SOC_CHS2",model.SOC_CHS2),
+					new MySqlParameter("@SOC_CHSTEL2",model.SOC_CHSTEL2),
 					new MySqlParameter("@SOC_INSURER",model.SOC_INSURER),
 					new MySqlParameter("@SOC_EXTS",model.SOC_EXTS),
 					new MySqlParameter("@ID",model.ID)
