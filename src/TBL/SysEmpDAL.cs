@@ -448,7 +448,7 @@ namespace ZalbeNo.OracleDAL.TBL
         {
             StringBuilder sql = new StringBuilder();
             sql.Append(
-                    "select e.USERS_UID , e.id id,e.emp_name name,IF((ISNULL(e.dept_id) > 0 or LENGTH(trim(e.dept_id))=0),e.org_id,e.dept_id) pid,'emp' type,e.emp_num sort " );
+                    "select e.USERS_UID , e.id id,e.emp_name name,IF((ISNULL(e.dept_id) > 0 or IFNULL(LENGTH(trim(e.dept_id)),0)=0),e.org_id,e.dept_id) pid,'emp' type,e.emp_num sort " );
             sql.Append("from tbl_sys_emp e,(select get_Org_child_list(@orgId) cids ) s" );
             sql.Append(" where is_del = '0' and find_in_set(e.org_id,cids)  ");
             sql.Append("union all " );
@@ -1739,8 +1739,8 @@ namespace ZalbeNo.OracleDAL.TBL
                 FROM fire_org o ,(select get_Org_child_Dept_list_OrgIds(@orgIds) cids ) s WHERE " +
                 @" find_in_set(o.org_id,cids) 
                 union  
-                select e.users_uid id,e.emp_name name,IF((ISNULL(e.dept_id) > 0 or LENGTH(trim(e.dept_id))=0),e.org_id,e.dept_id) pid, 'emp' type, 
-                (case when e.is_leader is not null then e.is_leader else 1 end) sort,IF((ISNULL(PHOTO) > 0 or LENGTH(trim(PHOTO))=0),'images/imgPerDefaut.jpg',PHOTO) photo 
+                select e.users_uid id,e.emp_name name,IF((ISNULL(e.dept_id) > 0 or IFNULL(LENGTH(trim(e.dept_id)),0)=0),e.org_id,e.dept_id) pid, 'emp' type, 
+                (case when e.is_leader is not null then e.is_leader else 1 end) sort,IF((ISNULL(PHOTO) > 0 or IFNULL(LENGTH(trim(PHOTO)),0)=0),'images/imgPerDefaut.jpg',PHOTO) photo 
                 from tbl_sys_emp e,(select get_Org_child_Dept_list_OrgIds(@orgIds) cids ) s 
                 WHERE IS_ADMIN='0' and find_in_set(e.org_id,cids)  and e.users_uid is not null  and e.is_del != '1' order by type, sort desc");
             MySqlParameter[] parameters = { new MySqlParameter("@orgIds", strOrgIds) };
@@ -1786,8 +1786,8 @@ namespace ZalbeNo.OracleDAL.TBL
                     DUAL)) cids ) s WHERE " +
                 @" find_in_set(o.org_id,cids) 
                                     union  
-                                    select e.users_uid id,e.emp_name name,IF((ISNULL(e.dept_id) > 0 or LENGTH(trim(e.dept_id))=0),e.org_id,e.dept_id) pid, 'emp' type, 
-                                    (case when e.is_leader is not null then e.is_leader else 1 end) sort,IF((ISNULL(PHOTO) > 0 or LENGTH(trim(PHOTO))=0),'images/imgPerDefaut.jpg',PHOTO) photo 
+                                    select e.users_uid id,e.emp_name name,IF((ISNULL(e.dept_id) > 0 or IFNULL(LENGTH(trim(e.dept_id)),0)=0),e.org_id,e.dept_id) pid, 'emp' type, 
+                                    (case when e.is_leader is not null then e.is_leader else 1 end) sort,IF((ISNULL(PHOTO) > 0 or IFNULL(LENGTH(trim(PHOTO)),0)=0),'images/imgPerDefaut.jpg',PHOTO) photo 
                                     from tbl_sys_emp e,(select get_Org_child_Dept_list_OrgIds((SELECT
                      CONCAT( IFNULL(( SELECT t.ORG_ID FROM fire_org t WHERE t.pid = @orgId  and t.isorg = '1'),''), ',', @orgId ) 
                     FROM
@@ -1823,8 +1823,8 @@ namespace ZalbeNo.OracleDAL.TBL
                     DUAL)) cids ) s WHERE " +
                 @" find_in_set(o.org_id,cids) 
                                     union  
-                                    select e.users_uid id,e.emp_name name,IF((ISNULL(e.dept_id) > 0 or LENGTH(trim(e.dept_id))=0),e.org_id,e.dept_id) pid, 'emp' type, 
-                                    (case when e.is_leader is not null then e.is_leader else 1 end) sort,IF((ISNULL(PHOTO) > 0 or LENGTH(trim(PHOTO))=0),'images/imgPerDefaut.jpg',PHOTO) photo 
+                                    select e.users_uid id,e.emp_name name,IF((ISNULL(e.dept_id) > 0 or IFNULL(LENGTH(trim(e.dept_id)),0)=0),e.org_id,e.dept_id) pid, 'emp' type, 
+                                    (case when e.is_leader is not null then e.is_leader else 1 end) sort,IF((ISNULL(PHOTO) > 0 or IFNULL(LENGTH(trim(PHOTO)),0)=0),'images/imgPerDefaut.jpg',PHOTO) photo 
                                     from tbl_sys_emp e,(select get_Org_child_Dept_list_OrgIds((SELECT
                      CONCAT( IFNULL(( SELECT t.ORG_ID FROM fire_org t WHERE t.pid = @orgId  and t.isorg = '1'),''), ',', @orgId ) 
                     FROM
@@ -1847,8 +1847,8 @@ namespace ZalbeNo.OracleDAL.TBL
                     DUAL)) cids ) s WHERE " +
                 @" find_in_set(o.org_id,cids) 
                                     union  
-                                    select e.users_uid id,e.emp_name name,IF((ISNULL(e.dept_id) > 0 or LENGTH(trim(e.dept_id))=0),e.org_id,e.dept_id) pid, 'emp' type, 
-                                    (case when e.is_leader is not null then e.is_leader else 1 end) sort,IF((ISNULL(PHOTO) > 0 or LENGTH(trim(PHOTO))=0),'images/imgPerDefaut.jpg',PHOTO) photo 
+                                    select e.users_uid id,e.emp_name name,IF((ISNULL(e.dept_id) > 0 or IFNULL(LENGTH(trim(e.dept_id)),0)=0),e.org_id,e.dept_id) pid, 'emp' type, 
+                                    (case when e.is_leader is not null then e.is_leader else 1 end) sort,IF((ISNULL(PHOTO) > 0 or IFNULL(LENGTH(trim(PHOTO)),0)=0),'images/imgPerDefaut.jpg',PHOTO) photo 
                                     from tbl_sys_emp e,(select get_Org_child_Dept_list_OrgIds((SELECT
                      CONCAT( IFNULL(( SELECT t.ORG_ID FROM fire_org t WHERE t.pid = @orgId and t.isorg = '1' ),''), ',', IFNULL(( SELECT t.pid FROM fire_org t WHERE t.org_id = @orgId ),''), ',', @orgId ) 
                     FROM
