@@ -90,7 +90,7 @@ namespace ZalbeNo.OracleDAL.TBL
                 strSql.Append("(@ID,@Client_IP,@Browser,@Browser_VerSion,@Browser_Type,@System_Type,@Browser_System_Str,@Client_Name,@Headers_Str,@Headers_Str1,@Url_Str,@Url_Parameter,@Url_Form,now(),@Info_Type,@Info_Name,@User_Uid,@Info_Msg,@Org_ID,@Org_Name,@User_Name,@UserMobile,@roles,@Action_Str,@Post_Parameter,@UUID_Str)");
                 MySqlParameter[] parameters = {
                     new MySqlParameter("@ID",sqlGuid),
-                    new MySqlParameter("@Client_IP",model.Client_IP.Replace(" ", "").Replace("\n", "").Replace("\r\n", "")),
+                    new MySqlParameter("@Client_IP",model.Client_IP.Replace(" ", "").Replace("\r\n", "").Replace("\n", "")),
                     new MySqlParameter("@Browser",model.Browser),
                     new MySqlParameter("@Browser_VerSion",model.Browser_VerSion),
                     new MySqlParameter("@Browser_Type",model.Browser_Type),
