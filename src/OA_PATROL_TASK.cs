@@ -7,6 +7,7 @@ using ZalbeNo.IDAL;
 using ZalbeNo.Common;
 using System.Collections.Generic;
 using ZalbeNo.Model.OA;
+using MySqlHelper = ZalbeNo.Common.MySqlHelper;
 
 namespace ZalbeNo.OracleDAL
 {

@@ -1,0 +1,233 @@
+-- fire patrols (FIRE_PATROL_*) and barracks patrols (OA_PATROL_*, whose spots are in 01_shared.sql)
+CREATE TABLE FIRE_PATROL_INSPECTOR (
+  ID varchar(36) NOT NULL,
+  NAME varchar(50),
+  TYPE varchar(1),
+  USERS_UID varchar(36),
+  EMP_ID varchar(36),
+  ORG_ID varchar(36),
+  ORG_NAME varchar(50),
+  CITY varchar(36),
+  CITY_NAME varchar(50),
+  EXTENDCODE1 varchar(50),
+  EXTENDCODE2 varchar(50),
+  EXTENDCODE3 varchar(50),
+  EXTENDCODE4 varchar(50),
+  PHONE varchar(50),
+  UNIT_NAME varchar(50),
+  REMARKS varchar(500),
+  PRIMARY KEY (ID)
+);
+
+CREATE TABLE FIRE_PATROL_PLAN (
+  ID varchar(36) NOT NULL,
+  ORG_ID varchar(36),
+  CITY varchar(10),
+  NAME varchar(50),
+  CYCLE varchar(1),
+  WORK_DAY varchar(20),
+  S_TIME varchar(50),
+  E_TIME varchar(50),
+  USERS_UID varchar(360),
+  USERS_NAME varchar(500),
+  SPOTS text,
+  STATE varchar(1),
+  SPOT_IDS text,
+  SPOT_NAMES text,
+  A_PER varchar(50),
+  A_TIME varchar(50),
+  U_PER varchar(50),
+  U_TIME varchar(50),
+  EXTENDCODE1 text,
+  EXTENDCODE2 varchar(50),
+  EXTENDCODE3 varchar(50),
+  EXTENDCODE4 varchar(50),
+  PRIMARY KEY (ID)
+);
+
+-- RFID is the spot's number (ExistsSpotNo, RFIDGetModel); SPOT_NO is the number IFIDGetModel looks up
+CREATE TABLE FIRE_PATROL_SPOT (
+  ID varchar(36) NOT NULL,
+  ORG_ID varchar(36),
+  NAME varchar(50),
+  TYPE varchar(1),
+  ADDR varchar(500),
+  POINT varchar(50),
+  RFID varchar(50),
+  CITY varchar(10),
+  PHOTO text,
+  STATE varchar(36),
+  WATER varchar(50),
+  SPOT_NO varchar(50),
+  DES text,
+  SORT varchar(50),
+  EXTENDCODE1 varchar(50),
+  EXTENDCODE2 varchar(50),
+  EXTENDCODE3 varchar(50),
+  EXTENDCODE4 varchar(50),
+  PRIMARY KEY (ID),
+  KEY IX_FIRE_PATROL_SPOT_RFID (RFID)
+);
+
+CREATE TABLE FIRE_PATROL_TASK (
+  ID varchar(36) NOT NULL,
+  ORG_ID varchar(36),
+  CITY varchar(10),
+  PLAN_ID varchar(36),
+  NAME varchar(200),
+  USERS_UID varchar(360),
+  USERS_NAME varchar(500),
+  SPOTS text,
+  SPOT_IDS text,
+  SPOT_NAMES text,
+  S_TIME varchar(50),
+  E_TIME varchar(50),
+  STATE varchar(1),
+  PERSON_NAME varchar(50),
+  A_PER varchar(50),
+  A_TIME varchar(50),
+  U_PER varchar(50),
+  U_TIME varchar(50),
+  EXTENDCODE1 text,
+  EXTENDCODE2 varchar(500),
+  EXTENDCODE3 varchar(50),
+  EXTENDCODE4 varchar(50),
+  PRIMARY KEY (ID)
+);
+
+CREATE TABLE FIRE_PATROL_TRAJECTORY (
+  ID varchar(36) NOT NULL,
+  ORG_ID varchar(36),
+  CITY varchar(10),
+  TASK_ID varchar(36),
+  USERS_UID varchar(36),
+  USERS_NAME varchar(50),
+  SPOT_ID varchar(36),
+  SPOT_NAME varchar(50),
+  POINT varchar(60),
+  ADDR varchar(200),
+  TIME varchar(50),
+  RFID varchar(50),
+  PERSON_NAME varchar(50),
+  STATE varchar(1),
+  PHOTO text,
+  EXTENDCODE1 varchar(50),
+  EXTENDCODE2 varchar(50),
+  EXTENDCODE3 varchar(50),
+  EXTENDCODE4 varchar(50),
+  PRIMARY KEY (ID),
+  KEY IX_FIRE_PATROL_TRAJECTORY_TASK (TASK_ID)
+);
+
+CREATE TABLE OA_PATROL_DANGER (
+  ID varchar(36) NOT NULL,
+  ORG_ID varchar(36),
+  TYPE varchar(2),
+  TASK_ID varchar(36),
+  TASK_NAME varchar(50),
+  A_EMP_ID varchar(36),
+  A_EMP_NAME varchar(50),
+  SPOT_ID varchar(36),
+  POINT varchar(60),
+  ADDR varchar(200),
+  A_TIME varchar(50),
+  A_PHOTO text,
+  A_DES text,
+  STATE varchar(1),
+  U_EMP_ID varchar(36),
+  U_EMP_NAME varchar(50),
+  U_DES text,
+  U_PHOTO text,
+  U_TIME varchar(50),
+  EXTENDCODE1 varchar(50),
+  EXTENDCODE2 varchar(50),
+  EXTENDCODE3 varchar(50),
+  EXTENDCODE4 varchar(50),
+  PRIMARY KEY (ID)
+);
+
+CREATE TABLE OA_PATROL_PLAN (
+  ID varchar(36) NOT NULL,
+  ORG_ID varchar(36),
+  NAME varchar(50),
+  CYCLE varchar(1),
+  WORK_DAY varchar(20),
+  S_TIME varchar(50),
+  E_TIME varchar(50),
+  EMP_ID varchar(36),
+  EMP_NAME varchar(50),
+  SPOT_IDS text,
+  SPOT_NAMES text,
+  STATE varchar(1),
+  A_PER varchar(50),
+  A_TIME varchar(50),
+  U_PER varchar(50),
+  U_TIME varchar(50),
+  EXTENDCODE1 text,
+  EXTENDCODE2 varchar(50),
+  EXTENDCODE3 varchar(50),
+  EXTENDCODE4 varchar(50),
+  PRIMARY KEY (ID)
+);
+
+-- EMP_ID may hold several users' ids, comma-joined (GetModelByUserId uses find_in_set)
+CREATE TABLE OA_PATROL_TASK (
+  ID varchar(36) NOT NULL,
+  ORG_ID varchar(36),
+  PLAN_ID varchar(36),
+  NAME varchar(200),
+  EMP_ID varchar(50),
+  EMP_NAME varchar(36),
+  SPOT_IDS text,
+  SPOT_NAMES text,
+  S_TIME varchar(50),
+  E_TIME varchar(50),
+  STATE varchar(1),
+  A_PER varchar(50),
+  A_TIME varchar(50),
+  U_PER varchar(50),
+  U_TIME varchar(50),
+  EXTENDCODE1 text,
+  EXTENDCODE2 varchar(500),
+  EXTENDCODE3 varchar(50),
+  EXTENDCODE4 varchar(50),
+  PRIMARY KEY (ID)
+);
+
+CREATE TABLE OA_PATROL_TRAJECTORY (
+  ID varchar(36) NOT NULL,
+  ORG_ID varchar(36),
+  TASK_ID varchar(36),
+  EMP_ID varchar(36),
+  EMP_NAME varchar(50),
+  SPOT_ID varchar(36),
+  SPOT_NAME varchar(50),
+  POINT varchar(60),
+  ADDR varchar(200),
+  TIME varchar(50),
+  IS_DANGER varchar(1),
+  STATE varchar(1),
+  A_PHOTO text,
+  EXTENDCODE1 varchar(50),
+  EXTENDCODE2 varchar(50),
+  EXTENDCODE3 varchar(50),
+  EXTENDCODE4 varchar(50),
+  PRIMARY KEY (ID),
+  KEY IX_OA_PATROL_TRAJECTORY_TASK (TASK_ID)
+);
+
+-- calendar rows that monthly and hourly statistics join on: cName '01'..'12' (month), '00'..'23' (hour)
+CREATE TABLE TB_UTIL (
+  cType varchar(20) NOT NULL,
+  cName varchar(20) NOT NULL,
+  cShow varchar(50),
+  PRIMARY KEY (cType, cName)
+);
+INSERT INTO TB_UTIL (cType, cName, cShow) VALUES
+  ('month','01','01'),('month','02','02'),('month','03','03'),('month','04','04'),
+  ('month','05','05'),('month','06','06'),('month','07','07'),('month','08','08'),
+  ('month','09','09'),('month','10','10'),('month','11','11'),('month','12','12'),
+  ('hour','00','00'),('hour','01','01'),('hour','02','02'),('hour','03','03'),('hour','04','04'),('hour','05','05'),
+  ('hour','06','06'),('hour','07','07'),('hour','08','08'),('hour','09','09'),('hour','10','10'),('hour','11','11'),
+  ('hour','12','12'),('hour','13','13'),('hour','14','14'),('hour','15','15'),('hour','16','16'),('hour','17','17'),
+  ('hour','18','18'),('hour','19','19'),('hour','20','20'),('hour','21','21'),('hour','22','22'),('hour','23','23');

@@ -1,0 +1,11 @@
+-- the hydrant or crane at a fire-patrol spot: a spot recorded for a hydrant or crane (FIRE_PATROL_SPOT.addSql,
+-- in the resource's transaction) takes that resource's ID
+CREATE OR REPLACE VIEW VIEW_SPOTHYD AS
+SELECT s.ID AS SPOT_ID, s.NAME AS SPOT_NAME, s.TYPE AS SPOT_TYPE, s.RFID, s.POINT, s.STATE AS SPOT_STATE, s.WATER,
+       h.ID AS HYD_ID, h.HYD_NO, h.NAME, h.ADDR, h.LON, h.LAT, h.ORG_ID, h.STATE
+FROM FIRE_PATROL_SPOT s JOIN FIRE_HYDRANT h ON h.ID = s.ID;
+
+CREATE OR REPLACE VIEW VIEW_SPOTCRANE AS
+SELECT s.ID AS SPOT_ID, s.NAME AS SPOT_NAME, s.TYPE AS SPOT_TYPE, s.RFID, s.POINT, s.STATE AS SPOT_STATE, s.WATER,
+       c.ID AS CRA_ID, c.CRA_NO, c.NAME, c.ADDR, c.LON, c.LAT, c.ORG_ID, c.STATE
+FROM FIRE_PATROL_SPOT s JOIN FIRE_CRANE c ON c.ID = s.ID;

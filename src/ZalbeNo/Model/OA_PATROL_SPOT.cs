@@ -1,0 +1,27 @@
+using System;
+namespace ZalbeNo.Model
+{
+	/// <summary>
+	/// OA_PATROL_SPOT
+	/// </summary>
+	[Serializable]
+	public partial class OA_PATROL_SPOT
+	{
+		public OA_PATROL_SPOT()
+		{}
+		public string ID { get; set; }
+		public string ORG_ID { get; set; }
+		public string POINT { get; set; }
+		public string NAME { get; set; }
+		public string SPOT_NO { get; set; }
+		public string DES { get; set; }
+		public string ADDR { get; set; }
+		public string STATE { get; set; }
+		public string SORT { get; set; }
+		public string PHOTO { get; set; }
+		public string EXTENDCODE1 { get; set; }
+		public string EXTENDCODE2 { get; set; }
+		public string EXTENDCODE3 { get; set; }
+		public string EXTENDCODE4 { get; set; }
+	}
+}
