@@ -137,6 +137,7 @@ CREATE TABLE OA_PATROL_SPOT (
   EXTENDCODE4 varchar(200),
   SORT varchar(200),
   PHOTO varchar(200),
+  PID varchar(200),
   PRIMARY KEY (ID)
 );
 

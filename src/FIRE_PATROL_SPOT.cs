@@ -376,7 +376,7 @@ namespace ZalbeNo.OracleDAL
         {
 
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select ID,ORG_ID,POINT,NAME,SPOT_NO,DES,ADDR,STATE,EXTENDCODE1,EXTENDCODE2,EXTENDCODE3,EXTENDCODE4,SORT from FIRE_PATROL_SPOT ");
+            strSql.Append("select ID,ORG_ID,POINT,NAME,SPOT_NO,DES,ADDR,STATE,EXTENDCODE1,EXTENDCODE2,EXTENDCODE3,EXTENDCODE4,SORT,TYPE,RFID,CITY from FIRE_PATROL_SPOT ");
             strSql.Append(" where ORG_ID=@ORG_ID AND SPOT_NO=@IFID ");
             MySqlParameter[] parameters = {
 					new MySqlParameter("@ORG_ID", MySqlDbType.VarChar),

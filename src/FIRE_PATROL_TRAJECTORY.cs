@@ -482,7 +482,7 @@ namespace ZalbeNo.OracleDAL
         /// <returns></returns>
         public DataTable GetTraList(string taskId)
         {
-            string sql = "select * from oa_patrol_trajectory where task_id = @TASK_ID ";
+            string sql = "select * from fire_patrol_trajectory where task_id = @TASK_ID ";
             MySqlParameter[] parameters = {
                     new MySqlParameter("@TASK_ID", MySqlDbType.VarChar)};
             parameters[0].Value = taskId;

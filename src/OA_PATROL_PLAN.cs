@@ -217,7 +217,7 @@ namespace ZalbeNo.OracleDAL
         {
 
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select ID,ORG_ID,NAME,CYCLE,WORK_DAY,S_TIME,E_TIME,EMP_ID,EMP_NAME,SPOT_IDS,STATE,EXTENDCODE1,EXTENDCODE2,EXTENDCODE3,EXTENDCODE4 from OA_PATROL_PLAN ");
+            strSql.Append("select ID,ORG_ID,NAME,CYCLE,WORK_DAY,S_TIME,E_TIME,EMP_ID,EMP_NAME,SPOT_IDS,STATE,EXTENDCODE1,EXTENDCODE2,EXTENDCODE3,EXTENDCODE4,SPOT_NAMES,A_PER,A_TIME,U_PER,U_TIME from OA_PATROL_PLAN ");
             strSql.Append(" where ID=@ID ");
             MySqlParameter[] parameters = {
 					new MySqlParameter("@ID", MySqlDbType.VarChar,36)			};
