@@ -216,18 +216,23 @@ CREATE TABLE OA_PATROL_TRAJECTORY (
   KEY IX_OA_PATROL_TRAJECTORY_TASK (TASK_ID)
 );
 
--- calendar rows that monthly and hourly statistics join on: cName '01'..'12' (month), '00'..'23' (hour)
-CREATE TABLE TB_UTIL (
+-- The calendar rows that monthly and hourly statistics join on; access control (issue 10) names it too and
+-- creates it the same way: only where no earlier file has, and filled only where empty.
+CREATE TABLE IF NOT EXISTS tb_util (
   cType varchar(20) NOT NULL,
   cName varchar(20) NOT NULL,
   cShow varchar(50),
   PRIMARY KEY (cType, cName)
 );
-INSERT INTO TB_UTIL (cType, cName, cShow) VALUES
-  ('month','01','01'),('month','02','02'),('month','03','03'),('month','04','04'),
-  ('month','05','05'),('month','06','06'),('month','07','07'),('month','08','08'),
-  ('month','09','09'),('month','10','10'),('month','11','11'),('month','12','12'),
-  ('hour','00','00'),('hour','01','01'),('hour','02','02'),('hour','03','03'),('hour','04','04'),('hour','05','05'),
-  ('hour','06','06'),('hour','07','07'),('hour','08','08'),('hour','09','09'),('hour','10','10'),('hour','11','11'),
-  ('hour','12','12'),('hour','13','13'),('hour','14','14'),('hour','15','15'),('hour','16','16'),('hour','17','17'),
-  ('hour','18','18'),('hour','19','19'),('hour','20','20'),('hour','21','21'),('hour','22','22'),('hour','23','23');
+INSERT INTO tb_util (cType, cName, cShow)
+SELECT 'hour', LPAD(h.n, 2, '0'), CONCAT(LPAD(h.n, 2, '0'), ':00')
+FROM (SELECT 0 n UNION ALL SELECT 1 UNION ALL SELECT 2 UNION ALL SELECT 3 UNION ALL SELECT 4 UNION ALL SELECT 5
+      UNION ALL SELECT 6 UNION ALL SELECT 7 UNION ALL SELECT 8 UNION ALL SELECT 9 UNION ALL SELECT 10 UNION ALL SELECT 11
+      UNION ALL SELECT 12 UNION ALL SELECT 13 UNION ALL SELECT 14 UNION ALL SELECT 15 UNION ALL SELECT 16 UNION ALL SELECT 17
+      UNION ALL SELECT 18 UNION ALL SELECT 19 UNION ALL SELECT 20 UNION ALL SELECT 21 UNION ALL SELECT 22 UNION ALL SELECT 23) h
+WHERE NOT EXISTS (SELECT 1 FROM tb_util WHERE cType = 'hour');
+INSERT INTO tb_util (cType, cName, cShow)
+SELECT 'month', LPAD(m.n, 2, '0'), CONCAT(m.n, '月')
+FROM (SELECT 1 n UNION ALL SELECT 2 UNION ALL SELECT 3 UNION ALL SELECT 4 UNION ALL SELECT 5 UNION ALL SELECT 6
+      UNION ALL SELECT 7 UNION ALL SELECT 8 UNION ALL SELECT 9 UNION ALL SELECT 10 UNION ALL SELECT 11 UNION ALL SELECT 12) m
+WHERE NOT EXISTS (SELECT 1 FROM tb_util WHERE cType = 'month');

@@ -291,9 +291,9 @@ namespace ZalbeNo.OracleDAL.Tests
 
                 DataTable months = dal.StatisticsTra(orgs.Root, "2031", " and TASK_ID='" + task + "'");
                 Assert.Equal(12, months.Rows.Count);
-                AssertCounts(months.Select("MONTH='03'")[0], 0, 1, 0);
-                AssertCounts(months.Select("MONTH='04'")[0], 0, 0, 1);
-                AssertCounts(months.Select("MONTH='05'")[0], 0, 0, 0);
+                AssertCounts(months.Select("MONTH='3月'")[0], 0, 1, 0);
+                AssertCounts(months.Select("MONTH='4月'")[0], 0, 0, 1);
+                AssertCounts(months.Select("MONTH='5月'")[0], 0, 0, 0);
 
                 string under = "find_in_set(t.org_id, s.cids) and t.TASK_ID='" + task + "'";
                 AssertCounts(dal.StatisticsTra2(orgs.Root, "2031-01", "2031-12", under).Rows[0], 0, 1, 1);
