@@ -583,7 +583,7 @@ namespace ZalbeNo.OracleDAL
         /// <returns></returns>
         public DataTable getOrgTree2(string orgId)
         {
-            string sql = @"select o.org_id ID,o.org_name NAME , o.pid PID, 'org' TYPE,o.org_no sort ,'' sex ,'' age from fire_org o ,(select get_Org_child_list('" + EscapeValue(orgId) + @"') cids ) s where (o.type = '1' or o.org_id = '" + EscapeValue(orgId) + @"' ) and find_in_set(org_id,cids) union select e.users_uid ID,e.emp_name name,IF(ISNULL(e.dept_id) = 1 OR LENGTH(trim(e.dept_id)) = 0, e.ORG_ID, e.dept_id) as PID ,'emp' TYPE,e.is_leader sort , case e.emp_sex when '男' then '0' when '女' then '1' else '0'end sex  ,date_format(now(), '%Y')-SUBSTR(e.birthday, 1, 4) age  from tbl_sys_emp e where e.org_id = '" + EscapeValue(orgId) + @"' and e.users_uid is not null and is_del != '1' order by sort desc";
+            string sql = @"select o.org_id ID,o.org_name NAME , o.pid PID, 'org' TYPE,o.org_no sort ,'' sex ,'' age from fire_org o ,(select get_Org_child_list('" + EscapeValue(orgId) + @"') cids ) s where (o.type = '1' or o.org_id = '" + EscapeValue(orgId) + @"' ) and find_in_set(org_id,cids) union select e.users_uid ID,e.emp_name name,IF(ISNULL(e.dept_id) = 1 OR IFNULL(LENGTH(trim(e.dept_id)),0) = 0, e.ORG_ID, e.dept_id) as PID ,'emp' TYPE,e.is_leader sort , case e.emp_sex when '男' then '0' when '女' then '1' else '0'end sex  ,date_format(now(), '%Y')-SUBSTR(e.birthday, 1, 4) age  from tbl_sys_emp e where e.org_id = '" + EscapeValue(orgId) + @"' and e.users_uid is not null and is_del != '1' order by sort desc";
 
             return MySqlHelper.QueryTable(sql);
         }

@@ -380,7 +380,7 @@ namespace ZalbeNo.OracleDAL.TRAIN
         /// <returns></returns>
         public  DataTable getOrgTree(string orgId)
         {
-           string sql=@"select o.org_id ID,o.org_name NAME , o.pid PID, 'org' TYPE,o.org_no sort ,'' sex ,'' age from fire_org o  where  (o.pid = @orgId or o.org_id = @orgId )union select e.users_uid ID,e.emp_name name,IF(ISNULL(e.dept_id) = 1 OR LENGTH(trim(e.dept_id)) = 0, e.ORG_ID, e.dept_id) as PID ,'emp' TYPE,e.is_leader sort , case e.emp_sex when '男' then '0' when '女' then '1' else '0'end sex  ,date_format(now(), '%Y')-SUBSTR(e.birthday, 1, 4) age from tbl_sys_emp e where e.org_id = @orgId and e.users_uid is not null and is_del != '1' and is_admin='0' order by sort desc";
+           string sql=@"select o.org_id ID,o.org_name NAME , o.pid PID, 'org' TYPE,o.org_no sort ,'' sex ,'' age from fire_org o  where  (o.pid = @orgId or o.org_id = @orgId )union select e.users_uid ID,e.emp_name name,IF(ISNULL(e.dept_id) = 1 OR IFNULL(LENGTH(trim(e.dept_id)),0) = 0, e.ORG_ID, e.dept_id) as PID ,'emp' TYPE,e.is_leader sort , case e.emp_sex when '男' then '0' when '女' then '1' else '0'end sex  ,date_format(now(), '%Y')-SUBSTR(e.birthday, 1, 4) age from tbl_sys_emp e where e.org_id = @orgId and e.users_uid is not null and is_del != '1' and is_admin='0' order by sort desc";
            MySqlParameter[] parameters = {
                    new MySqlParameter("@orgId", orgId)};
 
@@ -393,7 +393,7 @@ namespace ZalbeNo.OracleDAL.TRAIN
         /// <returns></returns>
         public DataTable getOrgTreeOnlyHaveScore(string orgId)
         {
-            string sql=@" select o.org_id ID,o.org_name NAME , o.pid PID, 'org' TYPE,o.org_no sort ,'' sex ,'' age from fire_org o  where  (o.pid = @orgId or o.org_id = @orgId ) union select e.users_uid ID,e.emp_name name,IF(ISNULL(e.dept_id) = 1 OR LENGTH(trim(e.dept_id)) = 0, e.ORG_ID, e.dept_id) as PID ,'emp' TYPE,e.is_leader sort , case e.emp_sex when '男' then '0' when '女' then '1' else '0'end sex  ,date_format(now(), '%Y')-SUBSTR(e.birthday, 1, 4) age from 	tbl_sys_emp e 
+            string sql=@" select o.org_id ID,o.org_name NAME , o.pid PID, 'org' TYPE,o.org_no sort ,'' sex ,'' age from fire_org o  where  (o.pid = @orgId or o.org_id = @orgId ) union select e.users_uid ID,e.emp_name name,IF(ISNULL(e.dept_id) = 1 OR IFNULL(LENGTH(trim(e.dept_id)),0) = 0, e.ORG_ID, e.dept_id) as PID ,'emp' TYPE,e.is_leader sort , case e.emp_sex when '男' then '0' when '女' then '1' else '0'end sex  ,date_format(now(), '%Y')-SUBSTR(e.birthday, 1, 4) age from 	tbl_sys_emp e 
 	left join(select USERS_UID as scoreuid from t_trainingscore ts  where ORG_ID = @orgId GROUP BY ts.USERS_UID ) tts
 	ON e.USERS_UID = tts.scoreuid WHERE e.org_id = @orgId AND e.users_uid IS NOT NULL AND e.is_del != '1'
 	AND e.is_admin = '0' AND tts.scoreuid is not null ORDER BY sort DESC";
