@@ -5,6 +5,7 @@ using System.Text;
 using MySql.Data.MySqlClient;
 using ZalbeNo.Common;
 using ZalbeNo.IDAL.OA;
+using MySqlHelper = ZalbeNo.Common.MySqlHelper;
 namespace ZalbeNo.OracleDAL.OA
 {
 	/// <summary>
@@ -499,7 +500,7 @@ namespace ZalbeNo.OracleDAL.OA
                     if (row["CLOCKINFREQUENCY"] != null)
                     {
                         model.CLOCKINFREQUENCY = 0;
-                        if (!row["CLOCKINFREQUENCY"].ToString().IsNullOrEmpty())
+                        if (!string.IsNullOrEmpty(row["CLOCKINFREQUENCY"].ToString()))
                             model.CLOCKINFREQUENCY = int.Parse(row["CLOCKINFREQUENCY"].ToString());
                     }
                 }

@@ -5,6 +5,7 @@ using MySql.Data.MySqlClient;
 using ZalbeNo.IDAL.OA;
 using ZalbeNo.Common;
 using ZalbeNo.Model.OA;
+using MySqlHelper = ZalbeNo.Common.MySqlHelper;
 namespace ZalbeNo.OracleDAL.OA
 {
 	/// <summary>

@@ -1,0 +1,24 @@
+using System.Data;
+using System.Collections.Generic;
+using ZalbeNo.Model.OA;
+namespace ZalbeNo.IDAL.OA
+{
+	/// <summary>
+	/// 接口层OA_EXERCISE_PLAN
+	/// </summary>
+	public interface IOA_EXERCISE_PLAN
+	{
+		bool Exists(string ID);
+		bool Add(ZalbeNo.Model.OA.OA_EXERCISE_PLAN model);
+		bool Update(ZalbeNo.Model.OA.OA_EXERCISE_PLAN model);
+		bool Delete(string ID);
+		bool DeleteList(string IDlist);
+		ZalbeNo.Model.OA.OA_EXERCISE_PLAN GetModel(string ID);
+		ZalbeNo.Model.OA.OA_EXERCISE_PLAN DataRowToModel(DataRow row);
+		DataSet GetList(string strWhere);
+		int GetRecordCount(string strWhere,string pOrgID);
+		DataSet GetListByPage(string strWhere, string orderby, int startIndex, int endIndex,string pOrgID);
+		List<ZalbeNo.Model.OA.OA_EXERCISE_PLAN> QueryList(int PageIndex, int PageSize, string strwhere, string order);
+		DataTable QueryPage(int PageIndex, int PageSize, string strwhere, string order);
+	}
+}

@@ -1,0 +1,26 @@
+using System.Data;
+using System.Collections.Generic;
+using ZalbeNo.Model.OA;
+namespace ZalbeNo.IDAL.OA
+{
+	/// <summary>
+	/// 接口层OA_ROLLCALL_PLAN
+	/// </summary>
+	public interface IOA_ROLLCALL_PLAN
+	{
+		bool Exists(string ID);
+		bool Add(ZalbeNo.Model.OA.OA_ROLLCALL_PLAN model);
+		bool Update(ZalbeNo.Model.OA.OA_ROLLCALL_PLAN model);
+		bool Delete(string ID);
+		bool DeleteList(string IDlist);
+		ZalbeNo.Model.OA.OA_ROLLCALL_PLAN GetModel(string ID);
+		ZalbeNo.Model.OA.OA_ROLLCALL_PLAN DataRowToModel(DataRow row);
+		DataSet GetList(string strWhere);
+		int GetRecordCount(string strWhere);
+		int GetRecordCount(string strWhere, string pOrgId);
+		List<ZalbeNo.Model.OA.OA_ROLLCALL_PLAN> QueryList(int PageIndex, int PageSize, string strwhere, string order);
+		DataTable QueryPage(int PageIndex, int PageSize, string strwhere, string order);
+		List<ZalbeNo.Model.OA.OA_ROLLCALL_PLAN> QueryList(int PageIndex, int PageSize, string strwhere, string order, string pOrgId);
+		DataTable QueryPage(int PageIndex, int PageSize, string strwhere, string order, string pOrgId);
+	}
+}
