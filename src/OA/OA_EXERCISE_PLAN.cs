@@ -355,6 +355,10 @@ namespace ZalbeNo.OracleDAL.OA
 				{
 					model.USERS_UIDS=row["USERS_UIDS"].ToString();
 				}
+				if(row["USERS_UID"]!=null)
+				{
+					model.USERS_UID=row["USERS_UID"].ToString();
+				}
 			}
 			return model;
 		}

@@ -472,9 +472,9 @@ namespace ZalbeNo.OracleDAL.OA
             strSql.Append(" SELECT * from (");
             strSql.Append(" select r.*, t.users_uid as t_users_uid, t.users_name as t_users_name, t.addr as addr, t.report_time as t_report_time,");
             strSql.Append(" t.remarks as t_remarks, t.issueuid as t_issueuid, t.issuename as t_issuename from OA_EXERCISE_RECORD r ");
-            strSql.Append(" left join OA_EXERCISE_TASK t on r.task_id = t.id where r.users_uid = @UID order by r.state asc, t.report_time desc");
+            strSql.Append(" left join OA_EXERCISE_TASK t on r.task_id = t.id where r.users_uid = @UID");
             startIndex = startIndex < 0 ? 0 : startIndex;
-            strSql.Append(" ) T LIMIT " + startIndex + " , " + endIndex);
+            strSql.Append(" ) T order by state asc, t_report_time desc LIMIT " + startIndex + " , " + endIndex);
             MySqlParameter[] parameters = {
 					new MySqlParameter("@UID", MySqlDbType.VarChar)			};
             parameters[0].Value = UID;

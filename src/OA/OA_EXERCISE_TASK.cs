@@ -313,6 +313,10 @@ namespace ZalbeNo.OracleDAL.OA
                 {
                     model.TASK_NAME = row["TASK_NAME"].ToString();
                 }
+                if (row["USERS_UID"] != null)
+                {
+                    model.USERS_UID = row["USERS_UID"].ToString();
+                }
             }
             return model;
         }

@@ -426,7 +426,7 @@ namespace ZalbeNo.OracleDAL.OA
         /// <param name="OrgId">机构ID</param>
         public DataTable GetPastRecipes(string OrgId)
         {
-            string sql = "select t.* from (select * from OA_RECIPE_PLAN where org_id = @ORG_ID order by name desc) t limit 0,30  ";  
+            string sql = "select t.* from (select * from OA_RECIPE_PLAN where org_id = @ORG_ID) t order by name desc limit 0,30  ";  
             MySqlParameter[] parameters = {
                     new MySqlParameter("@ORG_ID", MySqlDbType.VarChar)			};
             parameters[0].Value = OrgId;

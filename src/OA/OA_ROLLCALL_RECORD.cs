@@ -393,7 +393,7 @@ namespace ZalbeNo.OracleDAL.OA
             sqlstr += " t.report_time as t_report_time, t.remarks as t_remarks, t.issueuid as t_issueuid, t.issuename as t_issuename,";
             sqlstr += " t.org_id as t_org_id, t.org_name as t_org_name ,t.TASK_NAME as t_task_name";
             sqlstr += " from OA_ROLLCALL_RECORD r left  join OA_ROLLCALL_TASK t on r.task_id = t.id where r.users_uid = @UID";
-            sqlstr += " order by r.state asc, t.report_time desc) a LIMIT   " + startIndex.ToString() + " , " + endIndex.ToString();
+            sqlstr += " ) a order by state asc, t_report_time desc LIMIT   " + startIndex.ToString() + " , " + endIndex.ToString();
             MySqlParameter[] parameters = {
 					new MySqlParameter("@UID", MySqlDbType.VarChar)};
             parameters[0].Value = UID;
