@@ -5,6 +5,7 @@ using System.Text;
 using MySql.Data.MySqlClient;
 using ZalbeNo.Common;
 using ZalbeNo.IDAL.OA;
+using MySqlHelper = ZalbeNo.Common.MySqlHelper;
 namespace ZalbeNo.OracleDAL.OA
 {
 	/// <summary>
@@ -290,7 +291,7 @@ namespace ZalbeNo.OracleDAL.OA
 		{
 			
 			StringBuilder strSql=new StringBuilder();
-            strSql.Append("select ID,PLAN_NAME,LOCATION,UP_START_TIME,UP_END_TIME,DOWN_START_TIME,DOWN_END_TIME,WORK_DAY,ORG_ID,ORG_NAME,ISSUEUID,ISSUENAME,STATE,REMARKS,EXTEND1,EXTEND2,EXTEND3,EXTEND4,EXTEND5,EXTEND6,ATTENDANCE_USER,ATTENDANCE_USER_UID,ATTENDANCE_USER_NAME from OA_ATTENDANCE_PLAN ");
+            strSql.Append("select ID,PLAN_NAME,LOCATION,UP_START_TIME,UP_END_TIME,DOWN_START_TIME,DOWN_END_TIME,WORK_DAY,ORG_ID,ORG_NAME,ISSUEUID,ISSUENAME,STATE,REMARKS,EXTEND1,EXTEND2,EXTEND3,EXTEND4,EXTEND5,EXTEND6,ATTENDANCE_USER,ATTENDANCE_USER_UID,ATTENDANCE_USER_NAME,UP_START_TIME2,UP_END_TIME2,DOWN_START_TIME2,DOWN_END_TIME2,ATT_RULE1,ATT_RULE2,ATT_RULE3,ATT_RULE4,ATT_RULE5,CLOCKINFREQUENCY from OA_ATTENDANCE_PLAN ");
 			strSql.Append(" where ID=@ID ");
 			MySqlParameter[] parameters = {
 					new MySqlParameter("@ID", MySqlDbType.VarChar)			};
@@ -499,7 +500,7 @@ namespace ZalbeNo.OracleDAL.OA
                     if (row["CLOCKINFREQUENCY"] != null)
                     {
                         model.CLOCKINFREQUENCY = 0;
-                        if (!row["CLOCKINFREQUENCY"].ToString().IsNullOrEmpty())
+                        if (!string.IsNullOrEmpty(row["CLOCKINFREQUENCY"].ToString()))
                             model.CLOCKINFREQUENCY = int.Parse(row["CLOCKINFREQUENCY"].ToString());
                     }
                 }
