@@ -565,7 +565,7 @@ namespace ZalbeNo.OracleDAL
             // 查询7天内的报警状况
             var strSql = new StringBuilder();
             strSql.Append(" with t1 as (" + strWhere + ")");
-            strSql.Append(" select date_format(t1.d,'%Y-%m') as RIQI, count(t2.TIME)  as SL");
+            strSql.Append(" select date_format(t1.d,'%Y-%m-%d') as RIQI, count(t2.TIME)  as SL");
             strSql.Append(" from t1 left join (select TIME from TBL_ALARMDATA ");
             if (strwhere != null && strwhere.Trim() != "")
             {

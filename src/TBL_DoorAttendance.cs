@@ -823,7 +823,7 @@ namespace ZalbeNo.OracleDAL
             }
             StringBuilder strSql = new StringBuilder();
             strSql.Append(" with t1 as (" + daywhere + ")");
-            strSql.Append(" select date_format(t1.d,'%Y-%m') as RIQI, count(t2.START_TIME)  as SL");
+            strSql.Append(" select date_format(t1.d,'%Y-%m-%d') as RIQI, count(t2.START_TIME)  as SL");
             strSql.Append(" from t1 left join (select START_TIME from TBL_PERSONACCESS ");
             if (strwhere != null && strwhere.Trim() != "")
             {

@@ -86,7 +86,9 @@ namespace ZalbeNo.OracleDAL.Tests
 
             Assert.Equal(new object[] { 1m, 2m, 1m, 1m, 0m }, dal.alarmSta(where).Rows[0].ItemArray.Select(Convert.ToDecimal).Cast<object>().ToArray());
             Assert.Equal(new object[] { 1m, 2m, 0m, 1m, 1m }, dal.homeAlarmSta(where).Rows[0].ItemArray.Select(Convert.ToDecimal).Cast<object>().ToArray());
-            Assert.Equal(new[] { "0", "5" }, dal.TotalDaysAlarm(2, where).Rows.Cast<DataRow>().Select(r => r["SL"].ToString()));
+            DataTable days = dal.TotalDaysAlarm(2, where);
+            Assert.Equal(new[] { "0", "5" }, days.Rows.Cast<DataRow>().Select(r => r["SL"].ToString()));
+            Assert.Equal(DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"), days.Rows[1]["RIQI"]);
             Assert.Equal(new[] { "", "", "", "违规外出", "超速" }, dal.expListCar(0, 10, where, "ALARM_DES").Rows.Cast<DataRow>().Select(r => r["EXTENDCODE1"].ToString()));
             Assert.Equal("超期未归", dal.expListPerson(0, 10, where + " and ALARM_DES='a'", "").Rows[0]["EXTENDCODE1"]);
 
