@@ -343,6 +343,8 @@ namespace ZalbeNo.OracleDAL
 
                 if (!DBNull.Value.Equals(dt.Rows[0]["USERS_RULE"]))
                     model.USERS_RULE = dt.Rows[0]["USERS_RULE"].ToString();
+                if (!DBNull.Value.Equals(dt.Rows[0]["USERS_TYPE"]))
+                    model.USERS_TYPE = dt.Rows[0]["USERS_TYPE"].ToString();
 
                 return model;
             }

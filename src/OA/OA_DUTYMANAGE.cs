@@ -260,7 +260,7 @@ namespace ZalbeNo.OracleDAL.OA
 		{
 			
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("select ID,EMP_ID,EMP_NAME,EMP_PHONE,PROF,DUTY_DATE,EXTENDCODE1,EXTENDCODE2,EXTENDCODE3,EXTENDCODE4,EXTENDCODE5,ORG_ID,SORT from OA_DUTYMANAGE ");
+			strSql.Append("select ID,EMP_ID,EMP_NAME,EMP_PHONE,PROF,DUTY_DATE,EXTENDCODE1,EXTENDCODE2,EXTENDCODE3,EXTENDCODE4,EXTENDCODE5,ORG_ID,SORT,PHOTO,TASKTYPE from OA_DUTYMANAGE ");
 			strSql.Append(" where ID=@ID ");
 			MySqlParameter[] parameters = {
 					new MySqlParameter("@ID", MySqlDbType.VarChar,36)			};
@@ -339,6 +339,14 @@ namespace ZalbeNo.OracleDAL.OA
 				{
 					model.SORT=decimal.Parse(row["SORT"].ToString());
                 }
+				if(row["PHOTO"]!=null)
+				{
+					model.PHOTO=row["PHOTO"].ToString();
+				}
+				if(row["TASKTYPE"]!=null)
+				{
+					model.TASKTYPE=row["TASKTYPE"].ToString();
+				}
                 if(row.Table.Columns.Contains("PROF_NAME"))
                 {
                     if (row["PROF_NAME"] != null)
@@ -357,7 +365,7 @@ namespace ZalbeNo.OracleDAL.OA
 		public DataSet GetList(string strWhere)
 		{
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("select ID,EMP_ID,EMP_NAME,EMP_PHONE,PROF,DUTY_DATE,EXTENDCODE1,EXTENDCODE2,EXTENDCODE3,EXTENDCODE4,EXTENDCODE5,ORG_ID,SORT ");
+			strSql.Append("select ID,EMP_ID,EMP_NAME,EMP_PHONE,PROF,DUTY_DATE,EXTENDCODE1,EXTENDCODE2,EXTENDCODE3,EXTENDCODE4,EXTENDCODE5,ORG_ID,SORT,PHOTO,TASKTYPE ");
 			strSql.Append(" FROM OA_DUTYMANAGE ");
 			if(strWhere.Trim()!="")
 			{

@@ -271,6 +271,10 @@ namespace ZalbeNo.OracleDAL.OA
 				{
 					model.ART_IS=row["ART_IS"].ToString();
 				}
+				if(row["ART_ORGS"]!=null)
+				{
+					model.ART_ORGS=row["ART_ORGS"].ToString();
+				}
 				if(row["CLS"]!=null)
 				{
 					model.CLS=row["CLS"].ToString();
@@ -286,6 +290,14 @@ namespace ZalbeNo.OracleDAL.OA
 				if(row["ART_PIC"]!=null)
 				{
 					model.ART_PIC=row["ART_PIC"].ToString();
+				}
+				if(row["ART_SHORT"]!=null)
+				{
+					model.ART_SHORT=row["ART_SHORT"].ToString();
+				}
+				if(row["ART_CONT"]!=null)
+				{
+					model.ART_CONT=row["ART_CONT"].ToString();
 				}
 				if(row["EXTEND1"]!=null)
 				{

@@ -40,6 +40,10 @@ namespace ZalbeNo.OracleDAL.TBL
             {
                 model.DEPT_NAME = dr["DEPT_NAME"].ToString();
             }
+            if (!DBNull.Value.Equals(dr["IS_DEL"]))
+            {
+                model.IS_DEL = dr["IS_DEL"].ToString();
+            }
 
         }
 

@@ -1013,6 +1013,7 @@ namespace ZalbeNo.OracleDAL.TBL
                 if (!DBNull.Value.Equals(dr["EMP_NAME"])) model.EMP_NAME = dr["EMP_NAME"].ToString();
                 if (!DBNull.Value.Equals(dr["EMP_NUM"])) model.EMP_NUM = dr["EMP_NUM"].ToString();
                 if (!DBNull.Value.Equals(dr["EMP_SEX"])) model.EMP_SEX = dr["EMP_SEX"].ToString();
+                if (!DBNull.Value.Equals(dr["BLOOD_TYPE"])) model.BLOOD_TYPE = dr["BLOOD_TYPE"].ToString();
                 if (!DBNull.Value.Equals(dr["ORG_ID"])) model.ORG_ID = dr["ORG_ID"].ToString();
                 if (!DBNull.Value.Equals(dr["DEPT_ID"])) model.DEPT_ID = dr["DEPT_ID"].ToString();
                 if (!DBNull.Value.Equals(dr["EMP_EMAIL"])) model.EMP_EMAIL = dr["EMP_EMAIL"].ToString();
@@ -1028,7 +1029,10 @@ namespace ZalbeNo.OracleDAL.TBL
                 if (!DBNull.Value.Equals(dr["POL"])) model.POL = dr["POL"].ToString();
                 if (!DBNull.Value.Equals(dr["IS_DEL"])) model.IS_DEL = dr["IS_DEL"].ToString();
                 if (!DBNull.Value.Equals(dr["PHOTO"])) model.PHOTO = dr["PHOTO"].ToString();
+                if (!DBNull.Value.Equals(dr["IS_LEADER"])) model.IS_LEADER = dr["IS_LEADER"].ToString();
                 if (!DBNull.Value.Equals(dr["ENLISTED_TIME"])) model.ENLISTED_TIME = dr["ENLISTED_TIME"].ToString();
+                if (!DBNull.Value.Equals(dr["IS_ACCESS"])) model.IS_ACCESS = dr["IS_ACCESS"].ToString();
+                if (!DBNull.Value.Equals(dr["DURING_ACCESS_PERIOD"])) model.DURING_ACCESS_PERIOD = dr["DURING_ACCESS_PERIOD"].ToString();
                 if (!DBNull.Value.Equals(dr["ISDRIVER"])) model.ISDRIVER = dr["ISDRIVER"].ToString();
                 if (!DBNull.Value.Equals(dr["FILENUM"])) model.FILENUM = dr["FILENUM"].ToString();
                 if (!DBNull.Value.Equals(dr["PERMISSIONNUM"])) model.PERMISSIONNUM = dr["PERMISSIONNUM"].ToString();
@@ -1082,6 +1086,21 @@ namespace ZalbeNo.OracleDAL.TBL
                     }
                 }
                 model.IS_ADMIN = dr["IS_ADMIN"]?.ToString() ?? "";
+                if (!DBNull.Value.Equals(dr["DURING_ACCESS_PERIOD2"])) model.DURING_ACCESS_PERIOD2 = dr["DURING_ACCESS_PERIOD2"].ToString();
+                if (dr.Table.Columns.Contains("ACCESSALLOWEDMODE"))
+                {
+                    if (dr["ACCESSALLOWEDMODE"] != null && dr["ACCESSALLOWEDMODE"].ToString() != "")
+                    {
+                        model.ACCESSALLOWEDMODE = int.Parse(dr["ACCESSALLOWEDMODE"].ToString());
+                    }
+                }
+                if (dr.Table.Columns.Contains("IS_SUBCAMPVIDEO"))
+                {
+                    if (dr["IS_SUBCAMPVIDEO"] != null)
+                    {
+                        model.IS_SUBCAMPVIDEO = dr["IS_SUBCAMPVIDEO"].ToString();
+                    }
+                }
                 if (dr.Table.Columns.Contains("TAGS_BAK"))
                 {
                     if (dr["TAGS_BAK"] != null)

@@ -54,6 +54,7 @@ namespace ZalbeNo.OracleDAL.TBL
 			if (!DBNull.Value.Equals(dr["EMP_ID"])) model.EMP_ID = dr["EMP_ID"].ToString();
 			if (!DBNull.Value.Equals(dr["IS_THIS"])) model.IS_THIS = dr["IS_THIS"].ToString();
 			if (!DBNull.Value.Equals(dr["IS_SUPER"])) model.IS_SUPER = dr["IS_SUPER"].ToString();
+            model.ID = dr["ID"]?.ToString()??"";
             return model;
 		}
 

@@ -23,14 +23,17 @@ namespace ZalbeNo.OracleDAL.Tests.OA
             string org = Db.NewId(), emp = Db.NewId();
             OA_DUTYMANAGE first = Duty(org, emp, "2026-11-02", 2, "-1");
             OA_DUTYMANAGE second = Duty(org, emp, "2026-11-03", 1, "0");
-            Assert.True(dal.Add(first));
+            first.PHOTO = "duty.jpg";
+            first.TASKTYPE = "2";
+            Assert.True(dal.AddTran(first));
             Assert.True(dal.Add(second));
 
             OA_DUTYMANAGE read = dal.GetModel(first.ID);
             Assert.Equal(2m, read.SORT);
             read.EMP_PHONE = "138";
             Assert.True(dal.Update(read));
-            Assert.Equal("138", dal.GetModel(first.ID).EMP_PHONE);
+            OA_DUTYMANAGE saved = dal.GetModel(first.ID);
+            Assert.Equal(new[] { "138", "duty.jpg", "2" }, new[] { saved.EMP_PHONE, saved.PHOTO, saved.TASKTYPE });
 
             string where = "ORG_ID='" + org + "'";
             Assert.Equal(second.ID, dal.QueryList(1, 1, where, "SORT").Single().ID);

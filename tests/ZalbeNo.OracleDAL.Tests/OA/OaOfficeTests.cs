@@ -108,7 +108,7 @@ namespace ZalbeNo.OracleDAL.Tests.OA
         public void RecordsReadsUpdatesListsAndDeletes()
         {
             string org = Db.NewId();
-            var first = new OA_NOTICE { ID = Db.NewId(), ORG_ID = org, ORG_NAME = "一中队", USERS_NAME = "张三", CLS = "1", ART_TITLE = "通知", ART_SHORT = "短", ART_CONT = "全文", ARTST_TIME = new DateTime(2026, 11, 1), ARTEN_TIME = new DateTime(2026, 12, 1) };
+            var first = new OA_NOTICE { ID = Db.NewId(), ORG_ID = org, ORG_NAME = "一中队", USERS_NAME = "张三", CLS = "1", ART_TITLE = "通知", ART_ORGS = "一中队", ART_SHORT = "短", ART_CONT = "全文", ARTST_TIME = new DateTime(2026, 11, 1), ARTEN_TIME = new DateTime(2026, 12, 1) };
             var second = new OA_NOTICE { ID = Db.NewId(), ORG_ID = org, ART_TITLE = "通告" };
             Assert.True(dal.Add(first));
             Assert.True(dal.Add(second));
@@ -117,7 +117,8 @@ namespace ZalbeNo.OracleDAL.Tests.OA
             Assert.Equal(new DateTime(2026, 12, 1), read.ARTEN_TIME);
             read.ART_TITLE = "通知改";
             Assert.True(dal.Update(read));
-            Assert.Equal("通知改", dal.GetModel(first.ID).ART_TITLE);
+            OA_NOTICE saved = dal.GetModel(first.ID);
+            Assert.Equal(new[] { "通知改", "一中队", "短", "全文" }, new[] { saved.ART_TITLE, saved.ART_ORGS, saved.ART_SHORT, saved.ART_CONT });
             Assert.Equal(2, dal.GetList("ORG_ID='" + org + "'").Tables[0].Rows.Count);
 
             Assert.True(dal.Delete(first.ID));

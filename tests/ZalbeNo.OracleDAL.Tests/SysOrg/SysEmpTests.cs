@@ -16,7 +16,7 @@ namespace ZalbeNo.OracleDAL.Tests
 
         private TBL_SYS_EMP_Model AddPerson(string org, string dept, string name, string work = "1")
         {
-            var m = new TBL_SYS_EMP_Model { USERS_UID = Db.NewId(), EMP_NAME = name, EMP_NUM = name, ORG_ID = org, DEPT_ID = dept, IDNUMBER = Db.NewId(), IS_DEL = "0", IS_ADMIN = "0", IS_WORK = work, NATION = "N" + org.Substring(0, 6), ALL_ANNUAL_LEAVE = 10m, AVAILABLE_ANNUAL_LEAVE = 7.5m };
+            var m = new TBL_SYS_EMP_Model { USERS_UID = Db.NewId(), EMP_NAME = name, EMP_NUM = name, ORG_ID = org, DEPT_ID = dept, IDNUMBER = Db.NewId(), IS_DEL = "0", IS_ADMIN = "0", IS_WORK = work, NATION = "N" + org.Substring(0, 6), ALL_ANNUAL_LEAVE = 10m, AVAILABLE_ANNUAL_LEAVE = 7.5m, BLOOD_TYPE = "A", ACCESSALLOWEDMODE = 1 };
             Assert.True(dal.AddEmp(m));
             return dal.GetModelByUID(m.USERS_UID);
         }
@@ -48,6 +48,8 @@ namespace ZalbeNo.OracleDAL.Tests
             Assert.Equal("13800000000", read.EMP_MOBILE);
             Assert.Equal("P2", read.POL);
             Assert.Equal("cid-1", read.CID);
+            Assert.Equal("A", read.BLOOD_TYPE);
+            Assert.Equal(1, read.ACCESSALLOWEDMODE);
 
             string where = "ORG_ID='" + org + "'";
             Assert.Equal(2, dal.GetRecordCount(where));

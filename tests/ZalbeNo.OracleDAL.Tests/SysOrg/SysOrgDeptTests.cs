@@ -49,7 +49,11 @@ namespace ZalbeNo.OracleDAL.Tests
 
             depts[0].DEPT_NAME = "Supply";
             Assert.True(dal.EditDept(depts[0]));
-            Assert.Equal("Supply", dal.GetModelByID(depts[0].ID).DEPT_NAME);
+            TBL_SYS_DEPT_Model read = dal.GetModelByID(depts[0].ID);
+            Assert.Equal("Supply", read.DEPT_NAME);
+            read.ORG_CLASS = "2";
+            Assert.True(dal.Edit(read));
+            Assert.Equal(2, dal.GetRecordCount(where + " and IS_DEL='0'"));
 
             Db.Run("insert into TBL_SYS_EMP (ID, ORG_ID, DEPT_ID, IS_DEL) values ('" + Db.NewId() + "','" + org + "','" + depts[0].ID + "','0')");
             Assert.Equal(1, dal.GetEmpCount("DEPT_ID='" + depts[0].ID + "'"));

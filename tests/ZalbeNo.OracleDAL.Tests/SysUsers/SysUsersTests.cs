@@ -36,7 +36,10 @@ namespace ZalbeNo.OracleDAL.Tests.SysUsers
             Assert.True(dal.Edit(read));
             Assert.Equal("Anna", dal.GetModelByID(read.ID).USERS_NAME);
 
-            Assert.Equal(new[] { "Anna", "Bob" }, dal.QueryList(1, 10, "ORG_ID='" + org + "'", "USERS_NAME").Select(u => u.USERS_NAME));
+            List<TBL_SYS_USERS_Model> listed = dal.QueryList(1, 10, "ORG_ID='" + org + "'", "USERS_NAME");
+            Assert.Equal(new[] { "Anna", "Bob" }, listed.Select(u => u.USERS_NAME));
+            listed[1].USERS_MOBILE = "139";
+            Assert.True(dal.Edit(listed[1]));
             Assert.Single(dal.QueryList(2, 1, "ORG_ID='" + org + "'", "USERS_NAME"));
             Assert.Equal(2, dal.Count("ORG_ID='" + org + "'"));
 
@@ -151,6 +154,9 @@ namespace ZalbeNo.OracleDAL.Tests.SysUsers
             dal.Add(new BaseUserModel { USERS_UID = uid, USERS_PWD = "old", USERS_NAME = "Zhao", USERS_TYPE = "1" });
             BaseUserModel user = dal.UserLogin(uid, "old");
             Assert.Equal("Zhao", user.USERS_NAME);
+            user.USERS_AUTH = "menus";
+            Assert.True(dal.Edit(user));
+            Assert.Equal("1", dal.CheckLoginByUserID(uid).USERS_TYPE);
             Assert.Null(dal.UserLogin(uid, "wrong"));
             Assert.Null(dal.UserLogin(Db.NewId(), "old"));
 
