@@ -192,7 +192,7 @@ namespace ZalbeNo.OracleDAL
         {
 
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select ID,TYPE,CAR_PLATE,COLOR,CAR_COLOR,CAR_LOGO,START_TIME,CAMERA_ID,ORG_ID,VEHICLETYPE,PICTURE,CLOSEUP_PIC,CAR_ID,INOROUT,CLASS,ADDR,DUTYMANS,PARK_ID,EXTEND2,EXTEND3,EXTEND4 from TBL_CARACCESS ");
+            strSql.Append("select ID,TYPE,CAR_PLATE,COLOR,CAR_COLOR,CAR_LOGO,START_TIME,CAMERA_ID,ORG_ID,VEHICLETYPE,PICTURE,CLOSEUP_PIC,CAR_ID,INOROUT,CLASS,ADDR,DUTYMANS,PARK_ID,EXTEND2,EXTEND3,EXTEND4,APPLY_ID,USERMAN from TBL_CARACCESS ");
             strSql.Append(" where ID=@ID ");
 
             MySql.Data.MySqlClient.MySqlParameter[] parameters = {
@@ -377,7 +377,7 @@ namespace ZalbeNo.OracleDAL
         public DataSet GetList(string strWhere)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select ID,TYPE,CAR_PLATE,COLOR,CAR_COLOR,CAR_LOGO,START_TIME,CAMERA_ID,ORG_ID,VEHICLETYPE,PICTURE,CLOSEUP_PIC,CAR_ID,INOROUT,CLASS,ADDR,DUTYMANS,PARK_ID,EXTEND2,EXTEND3,EXTEND4 ");
+            strSql.Append("select ID,TYPE,CAR_PLATE,COLOR,CAR_COLOR,CAR_LOGO,START_TIME,CAMERA_ID,ORG_ID,VEHICLETYPE,PICTURE,CLOSEUP_PIC,CAR_ID,INOROUT,CLASS,ADDR,DUTYMANS,PARK_ID,EXTEND2,EXTEND3,EXTEND4,APPLY_ID,USERMAN ");
             strSql.Append(" FROM TBL_CARACCESS ");
             if (strWhere.Trim() != "")
             {

@@ -231,6 +231,10 @@ namespace ZalbeNo.OracleDAL
                 {
                     model.PROF = row["PROF"].ToString();
                 }
+                if (row["START_TIMESTAMP"] != null)
+                {
+                    model.START_TIMESTAMP = row["START_TIMESTAMP"].ToString();
+                }
                 if (row["START_TIME"] != null && row["START_TIME"].ToString() != "")
                 {
                     model.START_TIME = DateTime.Parse(row["START_TIME"].ToString());

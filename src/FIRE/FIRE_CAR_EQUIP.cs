@@ -201,6 +201,22 @@ namespace ZalbeNo.OracleDAL.FIRE
 			ZalbeNo.Model.FIRE.FIRE_CAR_EQUIP model=new ZalbeNo.Model.FIRE.FIRE_CAR_EQUIP();
 			if (row != null)
 			{
+				if(row["ID"]!=null)
+				{
+					model.ID=row["ID"].ToString();
+				}
+				if(row["CAR_ID"]!=null)
+				{
+					model.CAR_ID=row["CAR_ID"].ToString();
+				}
+				if(row["CAR_NUMBER"]!=null)
+				{
+					model.CAR_NUMBER=row["CAR_NUMBER"].ToString();
+				}
+				if(row["EQUIP_ID"]!=null)
+				{
+					model.EQUIP_ID=row["EQUIP_ID"].ToString();
+				}
 				if(row["EQUIP_CODE"]!=null)
 				{
 					model.EQUIP_CODE=row["EQUIP_CODE"].ToString();

@@ -597,6 +597,14 @@ namespace ZalbeNo.OracleDAL.FIRE
                 {
                     model.DUTY_PHONE = row["DUTY_PHONE"].ToString();
                 }
+                if (row["CITY"] != null)
+                {
+                    model.CITY = row["CITY"].ToString();
+                }
+                if (row["FAX"] != null)
+                {
+                    model.FAX = row["FAX"].ToString();
+                }
 				if(row["EXTENDCODE1"]!=null)
 				{
 					model.EXTENDCODE1=row["EXTENDCODE1"].ToString();

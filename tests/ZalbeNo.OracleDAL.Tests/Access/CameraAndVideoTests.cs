@@ -24,6 +24,7 @@ namespace ZalbeNo.OracleDAL.Tests
             Assert.Equal(1m, read.C_STATE);
             read.C_NAME = "North gate";
             Assert.True(dal.Update(read));
+            Assert.Equal("SER-1", dal.GetModel(first.ID).deviceSerial);
 
             List<Camera> page = dal.QueryList(2, 1, "ORG_ID='" + org + "' order by C_NO");
             Assert.Equal("Yard", page.Single().C_NAME);

@@ -24,6 +24,8 @@ namespace ZalbeNo.OracleDAL.Tests
             Db.Run("insert into FIRE_ORG (ORG_ID,PID,ORG_NAME,TYPE) values ('" + org + "','" + root + "','West squad','0')");
             Car first = NewRow(org, plate, "0", "1", new DateTime(2026, 2, 1, 8, 0, 0));
             Car second = NewRow(org, plate, "0", "0", new DateTime(2026, 2, 1, 18, 0, 0));
+            first.APPLY_ID = "AP-1";
+            first.USERMAN = "Zhou";
             Assert.True(dal.Add(first));
             Assert.True(dal.Add(second));
 
@@ -31,6 +33,8 @@ namespace ZalbeNo.OracleDAL.Tests
             Assert.Equal(plate, read.CAR_PLATE);
             read.ADDR = "west gate";
             Assert.True(dal.Update(read));
+            Car saved = dal.GetModel(first.ID);
+            Assert.Equal(new[] { "west gate", "AP-1", "Zhou" }, new[] { saved.ADDR, saved.APPLY_ID, saved.USERMAN });
 
             List<Car> page = dal.QueryList(1, 1, "ORG_ID='" + org + "' order by START_TIME");
             Assert.Equal("west gate", page.Single().ADDR);

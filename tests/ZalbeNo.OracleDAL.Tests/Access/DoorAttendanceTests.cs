@@ -16,6 +16,7 @@ namespace ZalbeNo.OracleDAL.Tests
             string org = Db.NewId();
             Door first = new Door { ID = Db.NewId(), NAME = "Zhang", ORG_ID = org, INOROUT = "1", START_TIME = DateTime.Today.AddHours(7), EXTEND2 = "ID-" + org, EXTEND3 = "10.0.0.7" };
             Door second = new Door { ID = Db.NewId(), NAME = "Wang", ORG_ID = org, INOROUT = "0", START_TIME = DateTime.Today.AddHours(7.5) };
+            first.START_TIMESTAMP = "1772352000";
             Assert.True(dal.Add(first));
             Assert.True(dal.Add(second));
             Assert.True(dal.Exists(first.ID));
@@ -25,6 +26,7 @@ namespace ZalbeNo.OracleDAL.Tests
             read.ADDR = "east door";
             Assert.True(dal.Update(read));
             Assert.Equal("east door", dal.GetModel(first.ID).ADDR);
+            Assert.Equal("1772352000", dal.GetModel(first.ID).START_TIMESTAMP);
 
             string where = "ORG_ID='" + org + "'";
             Assert.Equal(2, dal.GetList(where).Tables[0].Rows.Count);

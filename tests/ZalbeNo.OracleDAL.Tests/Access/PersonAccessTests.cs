@@ -24,6 +24,7 @@ namespace ZalbeNo.OracleDAL.Tests
             Db.Run("insert into FIRE_ORG (ORG_ID,PID,ORG_NAME,TYPE) values ('" + org + "','" + root + "','North squad','0')");
             Person first = NewRow(org, "Zhang", new DateTime(2026, 3, 1, 8, 0, 0));
             first.PICTURE = new byte[] { 1, 2, 3 };
+            first.START_TIMESTAMP = "1772352000";
             Person second = NewRow(org, "Wang", new DateTime(2026, 3, 1, 9, 0, 0));
             Assert.True(dal.Add(first));
             Assert.True(dal.Add(second));
@@ -37,6 +38,7 @@ namespace ZalbeNo.OracleDAL.Tests
             List<Person> page = dal.QueryList(1, 1, "find_in_set(t.org_id,cids)", "START_TIME", root);
             Assert.Single(page);
             Assert.Equal("north gate", page[0].ADDR);
+            Assert.Equal("1772352000", page[0].START_TIMESTAMP);
             Assert.Equal("North squad", page[0].ORG_NAME);
             Assert.Equal(2, dal.GetRecordCount("find_in_set(org_id, cids)", root));
             Assert.Equal(first.ID, dal.getPersonAccListByidnum(first.EXTEND2, 5).Rows[0]["ID"]);

@@ -19,7 +19,7 @@ namespace ZalbeNo.OracleDAL.Tests
             Db.Run("insert into FIRE_STATION (STA_ID, STA_NAME, ORG_ID) values ('" + station + "','Station " + data.City + "','" + data.Org + "')");
             Assert.True(types.AddEpuType(new M.FIRE_EPUIP_TYPE { ID = type, NAME = "pumps", CODE = "P", TYPE_CODE = "1" }));
             Assert.True(equipment.Add(new M.FIRE_EPUIP { ID = a, TYPE_ID = type, STATION_ID = station, EQ_NUM = 3, STATE = "1" }));
-            Assert.True(equipment.AddEpu(new M.FIRE_EPUIP { ID = b, TYPE_ID = type, STATION_ID = station, EQ_NUM = 5, ORG_ID = data.Org, UNIT = "set", DES = "spare" }));
+            Assert.True(equipment.AddEpu(new M.FIRE_EPUIP { ID = b, TYPE_ID = type, STATION_ID = station, EQ_NUM = 5, ORG_ID = data.Org, UNIT = "set", DES = "spare", CITY = "SZ", FAX = "0755-1" }));
 
             M.FIRE_EPUIP read = equipment.GetModel(a);
             Assert.Equal(3m, read.EQ_NUM);
@@ -34,7 +34,8 @@ namespace ZalbeNo.OracleDAL.Tests
             Assert.Equal("Org " + data.City, page[0].ORG_NAME);
             page[0].DES = "in service";
             Assert.True(equipment.EditEpu(page[0]));
-            Assert.Equal("in service", equipment.QueryPage(1, 1, "t.ID='" + b + "'", null).Rows[0]["DES"]);
+            DataRow saved = equipment.QueryPage(1, 1, "t.ID='" + b + "'", null).Rows[0];
+            Assert.Equal(new object[] { "in service", "SZ", "0755-1" }, new[] { saved["DES"], saved["CITY"], saved["FAX"] });
             Assert.Equal(2, equipment.GetRecordCount("TYPE_ID='" + type + "'"));
 
             Assert.True(equipment.Delete(a));
@@ -99,6 +100,9 @@ namespace ZalbeNo.OracleDAL.Tests
             M.FIRE_CAR_EQUIP hose = dal.DataRowToModel(list.Select("ID='" + a + "'")[0]);
             Assert.Equal("hose 65", hose.EQUIP_NAME);
             Assert.Equal(6m, hose.EQUIP_NUMBER);
+            hose.REMAEK = "checked";
+            Assert.True(dal.EditCarEpu(hose));
+            Assert.Equal("checked", dal.DataRowToModel(dal.QueryCarEquipList(car).Tables[0].Select("ID='" + a + "'")[0]).REMAEK);
 
             Assert.False(dal.DeleteList(" ,'' "));
             Assert.True(dal.DeleteList(a + ",'" + b + "'"));

@@ -18,7 +18,7 @@ namespace ZalbeNo.OracleDAL.Tests
         {
             using (var orgs = new PatrolOrgs())
             {
-                var a = new M.OA_PATROL_DANGER { ID = Db.NewId(), ORG_ID = orgs.Child, TASK_ID = Db.NewId(), SPOT_ID = "S1", EXTENDCODE3 = "T1", STATE = "0", A_DES = new string('d', 1500) };
+                var a = new M.OA_PATROL_DANGER { ID = Db.NewId(), ORG_ID = orgs.Child, TASK_ID = Db.NewId(), SPOT_ID = "S1", EXTENDCODE3 = "T1", STATE = "0", A_DES = new string('d', 1500), TASK_NAME = "Night round" };
                 var b = new M.OA_PATROL_DANGER { ID = Db.NewId(), ORG_ID = orgs.Child, STATE = "0", A_DES = "blocked door" };
                 Assert.True(dal.Add(a));
                 Assert.True(dal.Add(b));
@@ -30,7 +30,11 @@ namespace ZalbeNo.OracleDAL.Tests
                 b.U_EMP_NAME = "Qian";
                 b.U_TIME = "2026-12-01 10:00:00";
                 Assert.True(dal.UpdateState(b));
-                Assert.Equal(1500, dal.getModelByTaskId(a.TASK_ID, "S1", "T1").A_DES.Length);
+                M.OA_PATROL_DANGER found = dal.getModelByTaskId(a.TASK_ID, "S1", "T1");
+                Assert.Equal(1500, found.A_DES.Length);
+                found.ADDR = "Gate";
+                Assert.True(dal.Update(found));
+                Assert.Equal("Night round", dal.GetModel(a.ID).TASK_NAME);
                 Assert.Null(dal.getModelByTaskId(a.TASK_ID, "S1", "T2"));
 
                 M.OA_PATROL_DANGER changed = Assert.Single(dal.QueryList(1, 10, "t.STATE='1' and t.ORG_ID='" + orgs.Child + "'", "t.ID"));
