@@ -330,7 +330,7 @@ namespace ZalbeNo.OracleDAL
         public int GetRecordCount(string strWhere,string pOrgID)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select count(1) FROM TBL_PERSONACCESS ");
+            strSql.Append("select count(1) FROM TBL_DoorAttendance ");
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" where " + strWhere + " ");
@@ -352,7 +352,7 @@ namespace ZalbeNo.OracleDAL
         public int GetRecordCount(string strWhere)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select count(1) FROM TBL_PERSONACCESS ");
+            strSql.Append("select count(1) FROM TBL_DoorAttendance ");
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" where " + strWhere + " ");
@@ -407,7 +407,7 @@ namespace ZalbeNo.OracleDAL
 
             int PageLowerBound = (PageIndex - 1) * PageSize;
             StringBuilder strSql = new StringBuilder();
-            strSql.Append(" SELECT *,(SELECT ORG_NAME from fire_org WHERE ORG_ID=@pOrgID ) ORG_NAME from TBL_PERSONACCESS ");
+            strSql.Append(" SELECT *,(SELECT ORG_NAME from fire_org WHERE ORG_ID=@pOrgID ) ORG_NAME from TBL_DoorAttendance ");
             if (strwhere != null && strwhere != "")
             {
                 strSql.Append(" where " + strwhere + " ");
@@ -428,7 +428,7 @@ namespace ZalbeNo.OracleDAL
 
             int PageLowerBound = (PageIndex - 1) * PageSize;
             StringBuilder strSql = new StringBuilder();
-            strSql.Append(" SELECT * from TBL_PERSONACCESS ");
+            strSql.Append(" SELECT * from TBL_DoorAttendance ");
             if (strwhere != null && strwhere != "")
             {
                 strSql.Append(" where " + strwhere + " ");
@@ -658,7 +658,7 @@ namespace ZalbeNo.OracleDAL
 
             string strSql = "select * from ( ";
             strSql += "select p.ID,p.NAME,p.EMPID,p.SEX,p.PROF,p.START_TIMESTAMP,p.START_TIME,p.CAMERA_ID,p.ORG_ID,p.INOROUT,p.ADDR,p.EXTEND1,p.EXTEND2,p.EXTEND3,p.EXTEND4,p.PICTURE_URL,p.CLOSEUP_PIC_URL,p.LIBRARYID,p.LEAVE_ID from TBL_DoorAttendance p where p.extend2 = @idnum order by p.start_time desc";
-            strSql += ") t limit 0, " + rownum;
+            strSql += " limit 0, " + rownum + ") t";
             MySqlParameter[] parameters = {
 					new MySqlParameter("@idnum", idnum)			};
 
@@ -671,7 +671,7 @@ namespace ZalbeNo.OracleDAL
 
             string strSql = "select * from ( ";
             strSql += "select p.ID,p.NAME,p.EMPID,p.SEX,p.PROF,p.START_TIMESTAMP,p.START_TIME,p.CAMERA_ID,p.ORG_ID,p.INOROUT,p.ADDR,p.EXTEND1,p.EXTEND2,p.EXTEND3,p.EXTEND4,p.PICTURE_URL,p.CLOSEUP_PIC_URL,p.LIBRARYID,p.LEAVE_ID from TBL_DoorAttendance p where p.extend3 = @EpuIp order by p.start_time desc";
-            strSql += ") t limit 0," + pageSize;
+            strSql += " limit 0," + pageSize + ") t";
             MySqlParameter[] parameters = {
 					new MySqlParameter("@EpuIp", EpuIp)			};
 
@@ -792,7 +792,7 @@ namespace ZalbeNo.OracleDAL
             int PageLowerBound = (PageIndex - 1) * PageSize;
             StringBuilder strSql = new StringBuilder();
 
-            strSql.Append("SELECT t.* FROM TBL_PERSONACCESS t ");
+            strSql.Append("SELECT t.* FROM TBL_DoorAttendance t ");
 
             if (strwhere != null && strwhere != "")
             {
@@ -824,7 +824,7 @@ namespace ZalbeNo.OracleDAL
             StringBuilder strSql = new StringBuilder();
             strSql.Append(" with t1 as (" + daywhere + ")");
             strSql.Append(" select date_format(t1.d,'%Y-%m-%d') as RIQI, count(t2.START_TIME)  as SL");
-            strSql.Append(" from t1 left join (select START_TIME from TBL_PERSONACCESS ");
+            strSql.Append(" from t1 left join (select START_TIME from TBL_DoorAttendance ");
             if (strwhere != null && strwhere.Trim() != "")
             {
                 strSql.Append("  where " + strwhere);
@@ -838,7 +838,7 @@ namespace ZalbeNo.OracleDAL
         public DataTable getPAccessRepeat(string strWhere)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select  name, extend2, count(1)  from TBL_PERSONACCESS t where " + strWhere + " group by name ,extend2");
+            strSql.Append("select  name, extend2, count(1)  from TBL_DoorAttendance t where " + strWhere + " group by name ,extend2");
             return MySqlHelper.QueryTable(strSql.ToString());
         }
 
@@ -848,7 +848,7 @@ namespace ZalbeNo.OracleDAL
         public DataTable TravelList(string strWhere)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select  *  from TBL_PERSONACCESS t where " + strWhere);
+            strSql.Append("select  *  from TBL_DoorAttendance t where " + strWhere);
             return MySqlHelper.QueryTable(strSql.ToString()); 
         }
     }

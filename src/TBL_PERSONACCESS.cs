@@ -678,7 +678,7 @@ namespace ZalbeNo.OracleDAL
                + "p.CAMERA_ID,p.ORG_ID,p.INOROUT,p.ADDR,p.EXTEND1,p.EXTEND2,p.EXTEND3,p.EXTEND4,"
                 + "p.PICTURE_URL,p.CLOSEUP_PIC_URL,p.LIBRARYID,p.LEAVE_ID from tbl_personaccess p where p.extend2 = @idnum order by p.start_time desc";
             //MySql语法修改
-            strsql += ") t limit 0, " + rownum;
+            strsql += " limit 0, " + rownum + ") t";
             MySqlParameter[] pars = { new MySqlParameter("@idnum", idnum) };
             return MySqlHelper.QueryTable(strsql, pars);
         }
@@ -691,7 +691,7 @@ namespace ZalbeNo.OracleDAL
                + "p.CAMERA_ID,p.ORG_ID,p.INOROUT,p.ADDR,p.EXTEND1,p.EXTEND2,p.EXTEND3,p.EXTEND4,"
                 + "p.PICTURE_URL,p.CLOSEUP_PIC_URL,p.LIBRARYID,p.LEAVE_ID from tbl_personaccess p where p.extend3 = @EpuIp order by p.start_time desc";
             //MySql语法修改
-            strsql += ") t limit 0," + pageSize;
+            strsql += " limit 0," + pageSize + ") t";
             MySqlParameter[] pars = { new MySqlParameter("@EpuIp", EpuIp) };
             return MySqlHelper.QueryTable(strsql, pars);
         }

@@ -845,7 +845,7 @@ namespace ZalbeNo.OracleDAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append(@"select c.USERNAME,c.USERPHONE,c.CARNUM,c.RIDENUM,c.RIDEPURPOSE,c.STARTPOINT,c.DESTINATION,c.STARTTIME,c.FINISHTIME,c.STATE,c.EXTENDCODE2,c.TITLE, ");
-            strSql.Append("(select u.users_name from tbl_sys_users u where c.userman = u.users_uid) userman_name, ");
+            strSql.Append("(select u.users_name from tbl_sys_users u where REPLACE ( c.userman, 'u_','' ) = u.users_uid) userman_name, ");
             strSql.Append("(select GROUP_CONCAT(u.users_name) from tbl_sys_users u where instr(CONCAT(',',REPLACE ( c.ridemans, 'u_','' ),','), CONCAT(',',u.users_uid,',' ))<> 0) ridemans_name ");
             strSql.Append("from tbl_sys_carapply c ");
             strSql.Append(" where carnum = '"+SqlEscape(CarPlate)+"' ");

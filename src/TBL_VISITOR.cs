@@ -778,10 +778,19 @@ namespace ZalbeNo.OracleDAL
         public DataTable VisitorReportDetail(string year, string beginDate, string endDate)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("");
-            strSql.AppendLine("");
-            DataTable dt= new DataTable();
-            return dt;
+            strSql.Append("SELECT t.*, (SELECT o.ORG_NAME FROM FIRE_ORG o WHERE o.ORG_ID = t.ORG_ID ) ORG_NAME FROM TBL_VISITOR t where 1=1 ");
+            if (year != null && year != "")
+                strSql.Append(" and date_format(t.INTIME, '%Y') = @year ");
+            if (beginDate != null && beginDate != "")
+                strSql.Append(" and date_format(t.INTIME, '%Y-%m-%d') >= @beginDate ");
+            if (endDate != null && endDate != "")
+                strSql.Append(" and date_format(t.INTIME, '%Y-%m-%d') <= @endDate ");
+            strSql.Append(" order by t.INTIME");
+            MySqlParameter[] parameters = {
+					new MySqlParameter("@year", year),
+					new MySqlParameter("@beginDate", beginDate),
+					new MySqlParameter("@endDate", endDate)			};
+            return MySqlHelper.QueryTable(strSql.ToString(), parameters);
         }
 
         /// <summary>

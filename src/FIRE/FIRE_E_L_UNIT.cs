@@ -380,6 +380,7 @@ namespace ZalbeNo.OracleDAL.FIRE
             {
                 strSql.Append(" where " + condition);
             }
+            strSql.Append(" order by extendcode1");
             return DataTableToList(MySqlHelper.Query(strSql.ToString()).Tables[0]);
         }
 

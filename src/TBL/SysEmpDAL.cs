@@ -1171,7 +1171,7 @@ namespace ZalbeNo.OracleDAL.TBL
                "'org' when 1 then 'dept' else o.type end as type,o.sort sort " +
                "from fire_org o,(select get_Org_child_list(@orgId) cids ) s where " +
                "find_in_set(o.org_id,cids) " +
-               "union all select e.users_uid,e.emp_name,case when e.dept_id is null then e.org_id else e.dept_id end as pid,'emp' type,e.emp_num " +
+               "union all select e.users_uid,e.emp_name,case when e.dept_id is null or e.dept_id = '' then e.org_id else e.dept_id end as pid,'emp' type,e.emp_num " +
                "from tbl_sys_emp e where e.IS_ADMIN='0' and e.users_uid is not null  and ( e.org_id in ( select o.org_id id from fire_org o,(select get_Org_child_list(@orgId) cids ) s  where o.type = '0' and find_in_set(o.org_id,cids)) or " +
                "e.dept_id in (select o.org_id id from fire_org o,(select get_Org_child_list(@orgId) cids ) s where o.type = '1' and find_in_set(o.org_id,cids))) order by sort desc,type";
             MySqlParameter[] parameters = { new MySqlParameter("@orgId", orgId) };
@@ -1605,7 +1605,7 @@ namespace ZalbeNo.OracleDAL.TBL
                "from fire_org o,(select get_Org_child_list(@orgId) cids ) s where " +
                " (type = '1' or o.org_id = @orgId) " +
                "and find_in_set(o.org_id,cids) " +
-               "union all select e.users_uid,e.emp_name,e.emp_mobile as emp_mobile,case when e.dept_id is null then e.org_id else e.dept_id end as pid,'emp' type,e.is_leader as sort " +
+               "union all select e.users_uid,e.emp_name,e.emp_mobile as emp_mobile,case when e.dept_id is null or e.dept_id = '' then e.org_id else e.dept_id end as pid,'emp' type,e.is_leader as sort " +
                "from tbl_sys_emp e where e.is_del != '1' and IS_ADMIN='0' and ( e.org_id in ( select o.org_id id from fire_org o where o.org_id = @orgId ) or " +
                "e.dept_id in (select o.org_id id from fire_org o,(select get_Org_child_list(@orgId) cids ) s where o.type = '1' and find_in_set(o.org_id,cids))) order by sort desc,type";
 

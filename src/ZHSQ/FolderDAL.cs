@@ -218,6 +218,7 @@ namespace ZalbeNo.OracleDAL.ZHSQ
             strSql.Append("ORG_ID=@ORG_ID,");
             strSql.Append("F_DES=@F_DES, ");
             strSql.Append("USER_CODE=@USER_CODE, ");
+            strSql.Append("F_ORDER=@F_ORDER, ");
             strSql.Append("F_TIME=@F_TIME ");
             strSql.Append(" where ID=@ID");
             MySqlParameter[] parameters = {

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using Xunit;
 using ZalbeNo.IDAL;
 using Door = ZalbeNo.Model.TBL_DoorAttendance;
@@ -35,6 +36,27 @@ namespace ZalbeNo.OracleDAL.Tests
             Assert.True(dal.Delete(first.ID));
             Assert.True(dal.DeleteList("'" + second.ID + "'"));
             Assert.False(dal.Exists(second.ID));
+        }
+
+        [Fact]
+        public void CountsPagesAndListsReadDoorAttendanceRows()
+        {
+            string org = Db.NewId(), where = "ORG_ID='" + org + "'";
+            Assert.True(dal.Add(new Door { ID = Db.NewId(), NAME = "Zhang", ORG_ID = org, START_TIME = DateTime.Today.AddDays(-1), EXTEND2 = "ID-" + org }));
+            Assert.True(dal.Add(new Door { ID = Db.NewId(), NAME = "Wang", ORG_ID = org, START_TIME = DateTime.Today.AddDays(-1), EXTEND2 = "ID-" + org }));
+            Db.Run("insert into TBL_PERSONACCESS (ID,NAME,ORG_ID) values ('" + org + "','Visitor','" + org + "')");
+
+            Assert.Equal(2, dal.GetRecordCount(where));
+            Assert.Equal(2, dal.GetRecordCount(where, org));
+            Assert.Equal(new[] { "Wang", "Zhang" }, dal.QueryList(1, 10, where, "NAME", org).Select(m => m.NAME));
+            Assert.Equal(new[] { "Wang", "Zhang" }, dal.QueryList(1, 10, where, "NAME").Select(m => m.NAME));
+            Assert.Equal(2, dal.getPersonAccListByOrgIdEpuId(1, 10, where, "NAME").Rows.Count);
+            Assert.Equal("2", dal.TotalDaysAlarm(1, where).Rows[0]["SL"].ToString());
+            Assert.Equal(2, dal.getPAccessRepeat(where).Rows.Count);
+            Assert.Equal(2, dal.TravelList(where).Rows.Count);
+
+            Db.Run("delete from TBL_PERSONACCESS where ID='" + org + "'");
+            Db.Run("delete from TBL_DoorAttendance where " + where);
         }
 
         [Fact]

@@ -77,6 +77,25 @@ namespace ZalbeNo.OracleDAL.Tests
             Assert.True(dal.DeleteList("'" + visit.ID + "','" + other.ID + "'"));
             Db.Run("delete from TBL_VISITOR_REG where ID='" + reg + "'");
         }
+
+        [Fact]
+        public void ReportDetailListsTheVisitsOfTheYearBetweenTheDates()
+        {
+            string org = Db.NewId();
+            Db.Run("insert into FIRE_ORG (ORG_ID,PID,ORG_NAME,TYPE) values ('" + org + "','" + org + "','Gate squad','0')");
+            Visitor late = NewVisitor(org, "Late", new DateTime(2031, 3, 31, 23, 0, 0)), early = NewVisitor(org, "Early", new DateTime(2031, 3, 1, 8, 0, 0));
+            Visitor april = NewVisitor(org, "April", new DateTime(2031, 4, 1, 8, 0, 0)), before = NewVisitor(org, "Before", new DateTime(2030, 3, 10, 8, 0, 0));
+            Assert.True(dal.Add(late) && dal.Add(early) && dal.Add(april) && dal.Add(before));
+
+            DataRow[] march = dal.VisitorReportDetail("2031", "2031-03-01", "2031-03-31").Select("ORG_ID='" + org + "'");
+            Assert.Equal(new[] { early.ID, late.ID }, march.Select(r => r["ID"].ToString()));
+            Assert.Equal("Gate squad", march[0]["ORG_NAME"]);
+            Assert.Equal(new[] { early.ID, late.ID, april.ID }, dal.VisitorReportDetail("2031", "", "").Select("ORG_ID='" + org + "'").Select(r => r["ID"].ToString()));
+            Assert.Equal(new[] { before.ID, early.ID }, dal.VisitorReportDetail("", "", "2031-03-01").Select("ORG_ID='" + org + "'").Select(r => r["ID"].ToString()));
+
+            Assert.True(dal.DeleteList("'" + late.ID + "','" + early.ID + "','" + april.ID + "','" + before.ID + "'"));
+            Db.Run("delete from FIRE_ORG where ORG_ID='" + org + "'");
+        }
     }
 
     public class DeviceInfoTests
