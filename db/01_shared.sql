@@ -284,7 +284,7 @@ CREATE TABLE TBL_SYS_EMP (
   TAGS varchar(200),
   TAGS_BAK varchar(200),
   POSTS varchar(200),
-  IS_ADMIN varchar(200),
+  IS_ADMIN varchar(200) DEFAULT '0',
   DURING_ACCESS_PERIOD2 varchar(200),
   ACCESSALLOWEDMODE varchar(200),
   BLOOD_TYPE varchar(200),
@@ -318,7 +318,7 @@ CREATE TABLE TBL_SYS_ORG (
 CREATE TABLE TBL_SYS_USERS (
   ID varchar(200) NOT NULL DEFAULT (uuid()),
   USERS_UID varchar(200),
-  USERS_PWD varchar(200),
+  USERS_PWD varchar(200) COLLATE utf8mb4_bin,
   USERS_NAME varchar(200),
   USERS_WEEK varchar(200),
   USERS_TIME varchar(200),

@@ -52,7 +52,7 @@ CREATE TABLE OA_ANNUAL_LEAVE (
   ORG_NAME varchar(50),
   DEPT_ID varchar(36),
   DEPT_NAME varchar(50),
-  CREATIONTIME varchar(50),
+  CREATIONTIME varchar(50) DEFAULT (date_format(now(), '%Y-%m-%d %H:%i:%s')),
   EXTEND1 varchar(50),
   EXTEND2 varchar(50),
   EXTEND3 varchar(50),

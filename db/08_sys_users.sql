@@ -125,7 +125,7 @@ CREATE TABLE TBL_SYS_USERSRULES (
 CREATE TABLE TBL_BASE_USERS (
   ID varchar(50) NOT NULL DEFAULT (uuid()),
   USERS_UID varchar(50),
-  USERS_PWD varchar(50),
+  USERS_PWD varchar(50) COLLATE utf8mb4_bin,
   USERS_NAME varchar(50),
   USERS_AUTH text,
   USERS_RULE text,

@@ -1,6 +1,4 @@
-// Stand-in: empty namespaces for the outside libraries that some DAL files name in a
-// `using` line and use nothing from (System.Web.SessionState, System.Data.SqlClient,
-// System.Data.OleDb are not part of .NET 10's framework).
+// Stand-in: an empty namespace for the outside library that a DAL file names in a
+// `using` line and uses nothing from (System.Web.SessionState is not part of .NET 10's
+// framework, and no package holds it).
 namespace System.Web.SessionState { }
-namespace System.Data.SqlClient { }
-namespace System.Data.OleDb { }

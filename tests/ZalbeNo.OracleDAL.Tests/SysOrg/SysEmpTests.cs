@@ -62,6 +62,19 @@ namespace ZalbeNo.OracleDAL.Tests
         }
 
         [Fact]
+        public void PersonAddedWithoutAnAdminFlagIsFoundAsStaff()
+        {
+            string org = Db.NewId();
+            Db.Run("insert into FIRE_ORG (ORG_ID, PID, ORG_NAME, TYPE) values ('" + org + "','0','Brigade','0')");
+            var m = new TBL_SYS_EMP_Model { USERS_UID = Db.NewId(), EMP_NAME = "Zhang", ORG_ID = org, IS_DEL = "0" };
+            Assert.True(dal.Add(m));
+            Assert.Equal("Zhang", dal.GetModelByUID(m.USERS_UID).EMP_NAME);
+            Assert.Single(dal.GetTable("ORG_ID='" + org + "'").Rows);
+            Assert.Equal(1L, System.Convert.ToInt64(dal.personSta("ORG_ID='" + org + "'").Rows[0]["ZS"]));
+            Clean(org);
+        }
+
+        [Fact]
         public void StaffTreeHangsEachPersonUnderItsDepartmentOrOrganisation()
         {
             string org = Db.NewId(), dept = Db.NewId();

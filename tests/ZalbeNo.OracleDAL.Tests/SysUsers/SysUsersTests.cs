@@ -66,6 +66,7 @@ namespace ZalbeNo.OracleDAL.Tests.SysUsers
                 Assert.Equal("Duty office", login.DeptName);
                 Assert.Equal("19900102", login.Birthday);
                 Assert.Null(dal.UserLogin(u.USERS_UID, "wrong"));
+                Assert.Null(dal.UserLogin(u.USERS_UID, "OLD"));
                 Assert.Null(dal.UserLogin(Db.NewId(), "old"));
 
                 Assert.True(dal.ChangePwd(new TBL_SYS_USERS_Model { USERS_UID = u.USERS_UID, USERS_PWD = "new" }));
@@ -152,6 +153,7 @@ namespace ZalbeNo.OracleDAL.Tests.SysUsers
             BaseUserModel user = dal.UserLogin(uid, "old");
             Assert.Equal("Zhao", user.USERS_NAME);
             Assert.Null(dal.UserLogin(uid, "wrong"));
+            Assert.Null(dal.UserLogin(uid, "OLD"));
             Assert.Null(dal.UserLogin(Db.NewId(), "old"));
 
             user.USERS_PWD = "new";

@@ -45,6 +45,15 @@ namespace ZalbeNo.OracleDAL.Tests.Train
         }
 
         [Fact]
+        public void AScoreReadAndSavedAgainKeepsItsDate()
+        {
+            Score score = Add(Db.NewId(), Subject("1", "DESC", "strength"), "20", 80, "2026-06-12 09:00:00");
+            Assert.True(dal.Update(dal.GetModel(score.ID)));
+            Assert.Equal("2026-06-12 09:00:00", dal.GetModel(score.ID).TRAINIGDATE);
+            Assert.True(dal.Delete(score.ID));
+        }
+
+        [Fact]
         public void BestNewestAndAverageOfATraineeOverThreeResults()
         {
             string user = Db.NewId(), subject = Subject("1", "DESC", "strength");
