@@ -279,8 +279,21 @@ namespace ZalbeNo.OracleDAL
 		{
 			StringBuilder strSql=new StringBuilder();
             strSql.Append("delete from FIRE_PATROL_TASK ");
-			strSql.Append(" where ID in ("+IDlist + ")  ");
-			int rows=ZalbeNo.Common.MySqlHelper.ExecuteSql(strSql.ToString());
+			string[] ids = IDlist.Split(',');
+			MySqlParameter[] parameters = new MySqlParameter[ids.Length];
+			StringBuilder names = new StringBuilder();
+			for (int i = 0; i < ids.Length; i++)
+			{
+				if (i > 0)
+				{
+					names.Append(",");
+				}
+				names.Append("@ID" + i);
+				parameters[i] = new MySqlParameter("@ID" + i, MySqlDbType.VarChar, 36);
+				parameters[i].Value = ids[i].Trim().Trim('\'');
+			}
+			strSql.Append(" where ID in (" + names.ToString() + ")  ");
+			int rows=ZalbeNo.Common.MySqlHelper.ExecuteSql(strSql.ToString(),parameters);
 			if (rows > 0)
 			{
 				return true;
