@@ -508,7 +508,7 @@ namespace ZalbeNo.OracleDAL.OA
                 strSql.Append(" WHERE " + strWhere);
             }
             startIndex = startIndex < 0 ? 0 : startIndex;
-            strSql.AppendFormat(" LIMIT {0} , {1}", startIndex, endIndex);
+            strSql.AppendFormat(" LIMIT {0} , {1}", startIndex, endIndex - startIndex);
             return MySqlHelper.Query(strSql.ToString());
         }
 
@@ -544,11 +544,17 @@ namespace ZalbeNo.OracleDAL.OA
             {
                 sql += " and TASK_ID = @taskId ";
             }
+            if (!string.IsNullOrWhiteSpace(newDate))
+            {
+                sql += " and r.ATTENDANCE_DATE = @newDate ";
+            }
             MySqlParameter[] parameters = {
 					new MySqlParameter("@UID", MySqlDbType.VarChar),
-					new MySqlParameter("@taskId", MySqlDbType.VarChar)};
+					new MySqlParameter("@taskId", MySqlDbType.VarChar),
+					new MySqlParameter("@newDate", MySqlDbType.VarChar)};
             parameters[0].Value = UID;
             parameters[1].Value = taskId;
+            parameters[2].Value = newDate;
             return MySqlHelper.Query(sql.ToString(), parameters).Tables[0];
         }
 
