@@ -347,7 +347,7 @@ namespace ZalbeNo.OracleDAL.OA
                 strSql.Append(" order by " + orderby);
             }
             startIndex = startIndex < 0 ? 0 : startIndex;
-            strSql.AppendFormat(" LIMIT {0} , {1}", startIndex, endIndex);
+            strSql.AppendFormat(" LIMIT {0} , {1}", startIndex, endIndex - startIndex);
             return MySqlHelper.Query(strSql.ToString());
         }
 
@@ -366,7 +366,7 @@ namespace ZalbeNo.OracleDAL.OA
                 strSql.Append(" WHERE " + strWhere);
             }
             startIndex = startIndex < 0 ? 0 : startIndex;
-            strSql.AppendFormat(" LIMIT {0} , {1}", startIndex, endIndex);
+            strSql.AppendFormat(" LIMIT {0} , {1}", startIndex, endIndex - startIndex);
             return MySqlHelper.Query(strSql.ToString());
         }
 

@@ -59,7 +59,7 @@ namespace ZalbeNo.OracleDAL.Tests.OA
             Assert.True(dal.Update(read));
             Assert.Equal("<p>新</p>", dal.getArtContById(first.ID).Rows[0]["ART_CONT"]);
 
-            DataTable page = dal.GetListByPage2("ORG_ID='" + org + "' order by CREATE_TIME", "", 1, 1).Tables[0];
+            DataTable page = dal.GetListByPage2("ORG_ID='" + org + "' order by CREATE_TIME", "", 1, 2).Tables[0];
             Assert.Equal(first.ID, page.Rows.Cast<DataRow>().Single()["ID"]);
             Assert.Equal("案例", page.Rows[0]["clsname"]);
             Assert.False(page.Columns.Contains("ART_CONT"));
