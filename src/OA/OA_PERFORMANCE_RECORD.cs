@@ -364,6 +364,7 @@ namespace ZalbeNo.OracleDAL.OA
             if (where != null&&where != "") {
                 strSql += @" where " + where;
             }
+            strSql += @" group by r.org_name,r.dept_name,r.USERUID,r.USERNAME";
 
             return MySqlHelper.QueryTable(strSql);
         }

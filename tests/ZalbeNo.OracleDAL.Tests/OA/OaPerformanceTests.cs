@@ -75,7 +75,7 @@ namespace ZalbeNo.OracleDAL.Tests.OA
             Assert.Equal(3m, records.GetModel(first.ID).FRACTION);
             Assert.Equal(second.ID, records.QueryList(2, 1, "USERUID='" + user + "'", "TIME").Single().ID);
 
-            DataRow sum = records.getRecordListByTime("r.USERUID='" + user + "' group by r.org_name, r.dept_name, r.USERUID, r.USERNAME").Rows[0];
+            DataRow sum = records.getRecordListByTime("r.USERUID='" + user + "'").Rows[0];
             Assert.Equal(2, Convert.ToInt32(sum["FRACTION_SUM"]));
             DataRow total = dal.GetAddPublishByDate(org, "2026-11-01", "2026-11-30").Rows[0];
             Assert.Equal(82m, Convert.ToDecimal(total["FRACTION_SUM"]));
