@@ -311,8 +311,12 @@ namespace ZalbeNo.OracleDAL.OA
 			{
 				strSql.Append(" WHERE " + strWhere);
 			}
+			if (!string.IsNullOrEmpty(orderby) && orderby.Trim() != "")
+			{
+				strSql.Append(" ORDER BY " + orderby);
+			}
 			startIndex = startIndex < 0 ? 0 : startIndex;
-            strSql.AppendFormat(" LIMIT {0} , {1}", startIndex, endIndex);
+            strSql.AppendFormat(" LIMIT {0} , {1}", startIndex, endIndex - startIndex);
 			return MySqlHelper.Query(strSql.ToString());
 		}
 

@@ -40,7 +40,7 @@ namespace ZalbeNo.OracleDAL.Tests.OA
             Assert.Equal(new[] { "2026-50", "2026-49" }, plans.GetPastRecipes(org).Rows.Cast<DataRow>().Select(r => (string)r["NAME"]).ToArray());
             Assert.Equal(2, plans.GetRecordCount("ORG_ID='" + org + "'"));
             Assert.Equal(2, plans.GetList("ORG_ID='" + org + "'").Tables[0].Rows.Count);
-            Assert.Single(plans.GetListByPage("ORG_ID='" + org + "'", "", 1, 1).Tables[0].Rows.Cast<DataRow>());
+            Assert.Single(plans.GetListByPage("ORG_ID='" + org + "'", "", 1, 2).Tables[0].Rows.Cast<DataRow>());
 
             Assert.True(plans.Delete(week49.ID));
             Assert.True(plans.DeleteList("'" + week50.ID + "'"));
