@@ -130,7 +130,7 @@ CREATE TABLE OA_ROLLCALL_PLAN (
   TIME_TYPE varchar(6),
   USERS_UID text,
   USERS_NAME text,
-  USERS_UIDS varchar(50),
+  USERS_UIDS text,
   LOCATION varchar(200),
   REPORT_TIME varchar(50),
   WORK_DAY varchar(20),

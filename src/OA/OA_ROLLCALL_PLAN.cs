@@ -66,7 +66,7 @@ namespace ZalbeNo.OracleDAL.OA
 					new MySqlParameter("@EXTEND5", MySqlDbType.VarChar,50),
 					new MySqlParameter("@EXTEND6", MySqlDbType.VarChar),
 					new MySqlParameter("@TIME_TYPE", MySqlDbType.VarChar,6),
-					new MySqlParameter("@USERS_UIDS", MySqlDbType.VarChar,50)};
+					new MySqlParameter("@USERS_UIDS", MySqlDbType.VarChar)};
             parameters[0].Value = model.ID;
             parameters[1].Value = model.PLAN_NAME;
             parameters[2].Value = model.USERS_UID;
