@@ -296,7 +296,7 @@ namespace ZalbeNo.OracleDAL.OA
                 strSql.Append(" ORDER BY " + orderby);
             }
 
-            strSql.Append(" limit " + startIndex.ToString() + ", " + endIndex.ToString());
+            strSql.Append(" limit " + startIndex.ToString() + ", " + (endIndex - startIndex).ToString());
 
 			return MySqlHelper.Query(strSql.ToString());
 		}
