@@ -271,14 +271,21 @@ namespace ZalbeNo.OracleDAL.OA
         {
             int FirstRow = (PageIndex - 1) * PageSize;
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("SELECT * from tbl_camera_alarm");
+            strSql.Append("SELECT * from tbl_camera_alarm ," +
+                "( SELECT get_Org_child_list(@pOrgID) cids ) s ");
             if (strwhere != null && strwhere != "")
             {
                 strSql.Append(" where " + strwhere);
             }
+            if (order != null && order != "")
+            {
+                strSql.Append(" ORDER BY " + order);
+            }
             strSql.Append(" limit " + FirstRow.ToString() + ", " + PageSize.ToString());
+            MySqlParameter[] parameters = {
+                    new MySqlParameter("@pOrgID", pOrgID)			};
 
-            return MySqlHelper.QueryTable(strSql.ToString());
+            return MySqlHelper.Query(strSql.ToString(), parameters).Tables[0];
         }
         /// <summary>
         /// 根据条件查询数据
