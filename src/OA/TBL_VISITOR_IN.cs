@@ -390,7 +390,7 @@ namespace ZalbeNo.OracleDAL.OA
         /// <returns></returns>
         public DataTable getVisInTree(string orgId)
         {
-            string sql = "select v.id id,v.name name,v.id pid from tbl_visitor_in v where v.org_id = @ORG_ID and state = '0'";
+            string sql = "select v.id id,v.name name,v.org_id pid from tbl_visitor_in v where v.org_id = @ORG_ID and state = '0'";
             MySqlParameter[] parameters = {
                     new MySqlParameter("@ORG_ID", MySqlDbType.VarChar,200)};
             parameters[0].Value = orgId;
