@@ -214,8 +214,21 @@ namespace ZalbeNo.OracleDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from OA_PATROL_DANGER ");
-			strSql.Append(" where ID in ("+IDlist + ")  ");
-			int rows=ZalbeNo.Common.MySqlHelper.ExecuteSql(strSql.ToString());
+			string[] ids = IDlist.Split(',');
+			MySqlParameter[] parameters = new MySqlParameter[ids.Length];
+			StringBuilder inList = new StringBuilder();
+			for (int i = 0; i < ids.Length; i++)
+			{
+				if (i > 0)
+				{
+					inList.Append(",");
+				}
+				inList.Append("@ID" + i);
+				parameters[i] = new MySqlParameter("@ID" + i, MySqlDbType.VarChar, 36);
+				parameters[i].Value = ids[i].Trim().Trim('\'', '"');
+			}
+			strSql.Append(" where ID in (" + inList.ToString() + ")  ");
+			int rows=ZalbeNo.Common.MySqlHelper.ExecuteSql(strSql.ToString(),parameters);
 			if (rows > 0)
 			{
 				return true;
