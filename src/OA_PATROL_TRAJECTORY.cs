@@ -577,10 +577,20 @@ namespace ZalbeNo.OracleDAL
 
             StringBuilder strSql = new StringBuilder();
             strSql.Append("delete from OA_PATROL_TRAJECTORY ");
-            strSql.Append(" where TASK_ID in (@TASK_IDS )");
-            MySqlParameter[] parameters = {
-					new MySqlParameter("@TASK_IDS", MySqlDbType.VarChar)			};
-            parameters[0].Value = strWhereTaskIDS;
+            string[] taskIds = strWhereTaskIDS.Split(',');
+            MySqlParameter[] parameters = new MySqlParameter[taskIds.Length];
+            StringBuilder names = new StringBuilder();
+            for (int i = 0; i < taskIds.Length; i++)
+            {
+                if (i > 0)
+                {
+                    names.Append(",");
+                }
+                names.Append("@TASK_IDS" + i);
+                parameters[i] = new MySqlParameter("@TASK_IDS" + i, MySqlDbType.VarChar);
+                parameters[i].Value = taskIds[i].Trim();
+            }
+            strSql.Append(" where TASK_ID in (" + names.ToString() + " )");
 
             ZalbeNo.Model.OA.CommonSql items = new ZalbeNo.Model.OA.CommonSql();
             items.sql = strSql.ToString();
