@@ -102,7 +102,7 @@ namespace ZalbeNo.OracleDAL.TBL
             {
                 string strsql = "";
                 List<MySqlParameter> paras = new List<MySqlParameter>();
-                List<TBL_DIAY_SIGN> exist = Queyr(model);
+                List<TBL_DIAY_SIGN> exist = Queyr(new TBL_DIAY_SIGN { ORG_ID = model.ORG_ID, SIGN_DATE = model.SIGN_DATE });
                 if (exist.Count > 0)
                 {
                     strsql = $" update tbl_diay_sign set SIGN_IMG=@SIGN_IMG,EMP_NAME=@EMP_NAME,USERS_UID=@USERS_UID,updatetime=now()  where ORG_ID=@ORG_ID and SIGN_DATE=@SIGN_DATE  ";
