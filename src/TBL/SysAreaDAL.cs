@@ -122,7 +122,7 @@ namespace ZalbeNo.OracleDAL.TBL
         public TBL_SYS_AREA_Model GetModelByID(string AreaCode)
         {
             TBL_SYS_AREA_Model model = null;
-            string sqlText = @"select * from TBL_SYS_AREA where AREA_CODE=@AreaCode";
+            string sqlText = @"select * from TBL_SYS_AREA where ID=@AreaCode";
             MySqlParameter[] parameters = {
 				    new MySqlParameter("@AreaCode", MySqlDbType.VarChar,36){Value = AreaCode}			};
             DataTable dt = MySqlHelper.QueryTable(sqlText, parameters);
@@ -336,8 +336,8 @@ namespace ZalbeNo.OracleDAL.TBL
                 this.GetPIDS(dtArea.Rows[0]["PID"].ToString(), area_s);
             }
             //对地区编码和地区名称进行截取操作
-            string[] codeArr = area_s.CODE_S.Split(',');
-            string[] nameArr = area_s.NAME_S.Split(',');
+            string[] codeArr = (area_s.CODE_S ?? "").Split(',');
+            string[] nameArr = (area_s.NAME_S ?? "").Split(',');
             //新建return对象；
             TBL_SYS_AREA_PID_Model area_Model = new TBL_SYS_AREA_PID_Model();
             for (int i  = codeArr.Length-1; i > -1; i--)
