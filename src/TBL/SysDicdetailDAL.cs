@@ -295,7 +295,11 @@ namespace ZalbeNo.OracleDAL.TBL
         /// </summary>
         public DataSet GetList(string strWhere)
         {
-            string sqlText = "select * from TBL_SYS_DICDETAIL where " + strWhere;
+            string sqlText = "select * from TBL_SYS_DICDETAIL ";
+            if (strWhere != null && strWhere != "")
+            {
+                sqlText = sqlText + " where " + strWhere;
+            }
             DataSet ds = new System.Data.DataSet();
             try
             {
