@@ -151,7 +151,19 @@ namespace ZalbeNo.OracleDAL
             strSql.Append("EXTEND1=@EXTEND1,");
             strSql.Append("EXTEND2=@EXTEND2,");
             strSql.Append("EXTEND3=@EXTEND3,");
-            strSql.Append("EXTEND4=@EXTEND4");
+            strSql.Append("EXTEND4=@EXTEND4,");
+            strSql.Append("INPIC_URL=@INPIC_URL,");
+            strSql.Append("VED_DEPT=@VED_DEPT,");
+            strSql.Append("VIS_START_DATA=@VIS_START_DATA,");
+            strSql.Append("VIS_START_TIME=@VIS_START_TIME,");
+            strSql.Append("PHONE=@PHONE,");
+            strSql.Append("FEEDBACK=@FEEDBACK,");
+            strSql.Append("VIS_END_DATA=@VIS_END_DATA,");
+            strSql.Append("VIS_END_TIME=@VIS_END_TIME,");
+            strSql.Append("BIRTHDAY=@BIRTHDAY,");
+            strSql.Append("SIGNOFFICE=@SIGNOFFICE,");
+            strSql.Append("LEGALDATE=@LEGALDATE,");
+            strSql.Append("FIRESHIFTMAN=@FIRESHIFTMAN");
             strSql.Append(" where ID=@ID ");
             MySqlParameter[] parameters = {
 					new MySqlParameter("@NAME", model.NAME),
@@ -191,6 +203,18 @@ namespace ZalbeNo.OracleDAL
 					new MySqlParameter("@EXTEND2", model.EXTEND2),
 					new MySqlParameter("@EXTEND3", model.EXTEND3),
 					new MySqlParameter("@EXTEND4", model.EXTEND4),
+					new MySqlParameter("@INPIC_URL", model.INPIC_URL),
+					new MySqlParameter("@VED_DEPT", model.VED_DEPT),
+					new MySqlParameter("@VIS_START_DATA", model.VIS_START_DATA),
+					new MySqlParameter("@VIS_START_TIME", model.VIS_START_TIME),
+					new MySqlParameter("@PHONE", model.PHONE),
+					new MySqlParameter("@FEEDBACK", model.FEEDBACK),
+					new MySqlParameter("@VIS_END_DATA", model.VIS_END_DATA),
+					new MySqlParameter("@VIS_END_TIME", model.VIS_END_TIME),
+					new MySqlParameter("@BIRTHDAY", model.BIRTHDAY),
+					new MySqlParameter("@SIGNOFFICE", model.SIGNOFFICE),
+					new MySqlParameter("@LEGALDATE", model.LEGALDATE),
+					new MySqlParameter("@FIRESHIFTMAN", model.FIRESHIFTMAN),
 					new MySqlParameter("@ID", model.ID)};
 
             int rows = MySqlHelper.ExecuteSql(strSql.ToString(), parameters);
