@@ -430,6 +430,10 @@ namespace ZalbeNo.OracleDAL.TRAIN
             {
                 strSql.Append(" WHERE " + strWhere);
             }
+            if (!string.IsNullOrEmpty(orderby) && orderby.Trim() != "")
+            {
+                strSql.Append(" ORDER BY " + orderby);
+            }
             startIndex = startIndex < 0 ? 0 : startIndex;
             strSql.AppendFormat(" LIMIT {0} , {1}", startIndex, endIndex);
             return MySqlHelper.Query(strSql.ToString());
