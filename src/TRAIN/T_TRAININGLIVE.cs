@@ -152,7 +152,7 @@ namespace ZalbeNo.OracleDAL.TRAIN
 		{
            
 
-            return MySqlHelper.QueryPage(PageIndex, PageSize, " T_TRAININGLIVE ", strWhere, " ");
+            return MySqlHelper.QueryPage(PageIndex, PageSize, " T_TRAININGLIVE ", strWhere, orderby);
 		}
 
 		/// <summary>
