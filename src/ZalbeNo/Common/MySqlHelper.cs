@@ -184,6 +184,24 @@ namespace ZalbeNo.Common
             return MySql.Data.MySqlClient.MySqlHelper.EscapeString(value ?? "");
         }
 
+        /// <summary>
+        /// 把逗号分隔、可带单引号的编号列表变成参数，返回 in (...) 中的参数名
+        /// </summary>
+        public static string BuildInClause(string IDlist, string prefix, out MySqlParameter[] parameters)
+        {
+            List<MySqlParameter> list = new List<MySqlParameter>();
+            foreach (string item in (IDlist ?? string.Empty).Split(','))
+            {
+                string value = item.Trim().Trim('\'').Trim();
+                if (value.Length > 0)
+                {
+                    list.Add(new MySqlParameter(prefix + list.Count, value));
+                }
+            }
+            parameters = list.ToArray();
+            return string.Join(",", list.ConvertAll(p => p.ParameterName));
+        }
+
         private static void PrepareCommand(MySqlCommand cmd, MySqlConnection conn, string cmdText, MySqlParameter[] cmdParms)
         {
             if (conn.State != ConnectionState.Open)
