@@ -474,7 +474,7 @@ namespace ZalbeNo.OracleDAL
                 strSql.Append(" order by  " + orderby);
             }
             startIndex = startIndex < 0 ? 0 : startIndex;
-            strSql.AppendFormat(" limit {0} , {1}", startIndex, endIndex);
+            strSql.AppendFormat(" limit {0} , {1}", startIndex, endIndex - startIndex);
             return MySqlHelper.Query(strSql.ToString());
         }
         /// <summary>
@@ -493,7 +493,7 @@ namespace ZalbeNo.OracleDAL
                 strSql.Append(" order by  " + orderby);
             }
             startIndex = startIndex < 0 ? 0 : startIndex;
-            strSql.AppendFormat(" limit {0} , {1}", startIndex, endIndex);
+            strSql.AppendFormat(" limit {0} , {1}", startIndex, endIndex - startIndex);
             MySqlParameter[] parameters = {
 					new MySqlParameter("@pOrgId", pOrgId)			};
             return MySqlHelper.Query(strSql.ToString(), parameters);
@@ -594,7 +594,7 @@ namespace ZalbeNo.OracleDAL
                 strSql.Append(" order by " + orderby);
             }
             startIndex = startIndex < 0 ? 0 : startIndex;
-            strSql.AppendFormat(" LIMIT {0} , {1}", startIndex, endIndex);
+            strSql.AppendFormat(" LIMIT {0} , {1}", startIndex, endIndex - startIndex);
             return MySqlHelper.Query(strSql.ToString()).Tables[0];
         }
         /// <summary>
@@ -609,8 +609,12 @@ namespace ZalbeNo.OracleDAL
             {
                 strSql.Append(" WHERE " + strWhere);
             }
+            if (!string.IsNullOrEmpty(orderby))
+            {
+                strSql.Append(" order by " + orderby);
+            }
             startIndex = startIndex < 0 ? 0 : startIndex;
-            strSql.AppendFormat(" LIMIT {0} , {1}", startIndex, endIndex);
+            strSql.AppendFormat(" LIMIT {0} , {1}", startIndex, endIndex - startIndex);
 
             return MySqlHelper.Query(strSql.ToString()).Tables[0];
         }
@@ -630,7 +634,7 @@ namespace ZalbeNo.OracleDAL
                 strSql.Append(" order by  " + orderby);
             }
             startIndex = startIndex < 0 ? 0 : startIndex;
-            strSql.AppendFormat(" limit {0} , {1}", startIndex, endIndex);
+            strSql.AppendFormat(" limit {0} , {1}", startIndex, endIndex - startIndex);
             MySqlParameter[] parameters = {
 					new MySqlParameter("@pOrgId", pOrgId)			};
 

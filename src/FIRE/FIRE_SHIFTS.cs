@@ -401,8 +401,12 @@ namespace ZalbeNo.OracleDAL.FIRE
 			{
 				strSql.Append(" WHERE " + strWhere);
 			}
+			if (!string.IsNullOrEmpty(orderby.Trim()))
+			{
+				strSql.Append(" order by " + orderby);
+			}
 			startIndex = startIndex < 0 ? 0 : startIndex;
-			strSql.AppendFormat(" LIMIT {0} , {1} ", startIndex, endIndex);
+			strSql.AppendFormat(" LIMIT {0} , {1} ", startIndex, endIndex - startIndex);
 			return MySqlHelper.Query(strSql.ToString());
 		}
 

@@ -474,7 +474,7 @@ namespace ZalbeNo.OracleDAL.OA
             strSql.Append(" t.remarks as t_remarks, t.issueuid as t_issueuid, t.issuename as t_issuename from OA_EXERCISE_RECORD r ");
             strSql.Append(" left join OA_EXERCISE_TASK t on r.task_id = t.id where r.users_uid = @UID");
             startIndex = startIndex < 0 ? 0 : startIndex;
-            strSql.Append(" ) T order by state asc, t_report_time desc LIMIT " + startIndex + " , " + endIndex);
+            strSql.Append(" ) T order by state asc, t_report_time desc LIMIT " + startIndex + " , " + (endIndex - startIndex));
             MySqlParameter[] parameters = {
 					new MySqlParameter("@UID", MySqlDbType.VarChar)			};
             parameters[0].Value = UID;

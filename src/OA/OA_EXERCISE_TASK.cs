@@ -374,7 +374,7 @@ namespace ZalbeNo.OracleDAL.OA
                 strSql.Append(" order by " + orderby);
             }
             startIndex = startIndex < 0 ? 0 : startIndex;
-            strSql.AppendFormat(" LIMIT {0} , {1}", startIndex, endIndex);
+            strSql.AppendFormat(" LIMIT {0} , {1}", startIndex, endIndex - startIndex);
             return MySqlHelper.Query(strSql.ToString());
         }
         #endregion  BasicMethod
@@ -455,7 +455,7 @@ namespace ZalbeNo.OracleDAL.OA
             strSql.Append(" select er.id, er.users_uid, er.users_name,");
             strSql.Append(" er.rfid, er.state, et.report_time,et.extend2,et.extend3,et.time_type,et.extend4,et.issueuid,et.issuename,");
             strSql.Append(" et.task_name,et.addr from(select * from oa_exercise_record r where " + strWhere + ") er left join oa_exercise_task et");
-            strSql.Append(" on er.task_id = et.id  order by report_time desc limit "+ startIndex +" , "+endIndex);
+            strSql.Append(" on er.task_id = et.id  order by report_time desc limit "+ startIndex +" , "+(endIndex - startIndex));
             return MySqlHelper.Query(strSql.ToString());
         }
 	}

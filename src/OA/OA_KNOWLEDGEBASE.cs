@@ -365,6 +365,10 @@ namespace ZalbeNo.OracleDAL.OA
             {
                 strSql.Append(" WHERE " + strWhere);
             }
+            if (!string.IsNullOrEmpty(orderby.Trim()))
+            {
+                strSql.Append(" order by " + orderby);
+            }
             startIndex = startIndex < 0 ? 0 : startIndex;
             strSql.AppendFormat(" LIMIT {0} , {1}", startIndex, endIndex - startIndex);
             return MySqlHelper.Query(strSql.ToString());

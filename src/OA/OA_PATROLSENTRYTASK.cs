@@ -234,7 +234,7 @@ namespace ZalbeNo.OracleDAL.OA
                 strSql.Append(" order by  " + orderby);
             }
             startIndex = startIndex < 0 ? 0 : startIndex;
-            strSql.AppendFormat(" LIMIT {0} , {1}", startIndex, endIndex);
+            strSql.AppendFormat(" LIMIT {0} , {1}", startIndex, endIndex - startIndex);
             return DbHelperMySQL.Query(strSql.ToString());
         }
 

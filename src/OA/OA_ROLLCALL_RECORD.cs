@@ -393,7 +393,7 @@ namespace ZalbeNo.OracleDAL.OA
             sqlstr += " t.report_time as t_report_time, t.remarks as t_remarks, t.issueuid as t_issueuid, t.issuename as t_issuename,";
             sqlstr += " t.org_id as t_org_id, t.org_name as t_org_name ,t.TASK_NAME as t_task_name";
             sqlstr += " from OA_ROLLCALL_RECORD r left  join OA_ROLLCALL_TASK t on r.task_id = t.id where r.users_uid = @UID";
-            sqlstr += " ) a order by state asc, t_report_time desc LIMIT   " + startIndex.ToString() + " , " + endIndex.ToString();
+            sqlstr += " ) a order by state asc, t_report_time desc LIMIT   " + startIndex.ToString() + " , " + (endIndex - startIndex).ToString();
             MySqlParameter[] parameters = {
 					new MySqlParameter("@UID", MySqlDbType.VarChar)};
             parameters[0].Value = UID;
@@ -452,7 +452,7 @@ namespace ZalbeNo.OracleDAL.OA
             startIndex = (startIndex < 0) ? 0 : startIndex;
             string sqlstr = "select a.* , b.REPORT_TIME as PLAN_REPORT_TIME , b.TASK_NAME , b.ISSUEUID , b.ISSUENAME from(";
             sqlstr = sqlstr + " SELECT * FROM `oa_rollcall_record` where ORG_ID = @ORG_ID and";
-            sqlstr = sqlstr + " USERS_UID = @UID and REPORT_TIME is not null  order by REPORT_TIME DESC  limit " + startIndex.ToString() + "," + endIndex.ToString(); 
+            sqlstr = sqlstr + " USERS_UID = @UID and REPORT_TIME is not null  order by REPORT_TIME DESC  limit " + startIndex.ToString() + "," + (endIndex - startIndex).ToString(); 
             sqlstr += " ) a left join oa_rollcall_task b on a.TASK_ID = b.ID";
             MySqlParameter[] parameters = {
 					new MySqlParameter("@ORG_ID", MySqlDbType.VarChar),

@@ -368,7 +368,7 @@ namespace ZalbeNo.OracleDAL.OA
                 strSql.Append(" order by  " + orderby);
             }
             startIndex = startIndex < 0 ? 0 : startIndex;
-            strSql.AppendFormat(" LIMIT {0} , {1}", startIndex, endIndex);
+            strSql.AppendFormat(" LIMIT {0} , {1}", startIndex, endIndex - startIndex);
 			return MySqlHelper.Query(strSql.ToString());
 		}
 
@@ -389,7 +389,7 @@ namespace ZalbeNo.OracleDAL.OA
                 strSql.Append(" order by  " + orderby);
             }
             startIndex = startIndex < 0 ? 0 : startIndex;
-            strSql.AppendFormat(" LIMIT {0} , {1}", startIndex, endIndex);
+            strSql.AppendFormat(" LIMIT {0} , {1}", startIndex, endIndex - startIndex);
             return MySqlHelper.Query(strSql.ToString());
         }
 
@@ -407,7 +407,7 @@ namespace ZalbeNo.OracleDAL.OA
                 strSql.Append(" order by  " + orderby);
             }
             startIndex = startIndex < 0 ? 0 : startIndex;
-            strSql.AppendFormat(" LIMIT {0} , {1}", startIndex, endIndex);
+            strSql.AppendFormat(" LIMIT {0} , {1}", startIndex, endIndex - startIndex);
             return MySqlHelper.Query(strSql.ToString());
         }
 

@@ -586,6 +586,10 @@ namespace ZalbeNo.OracleDAL.TBL
             {
                 strSql.Append(strwhere);
             }
+            if (order != null && order != "")
+            {
+                strSql.Append(" ORDER BY " + order);
+            }
             strSql.Append("  limit " + Count + ", " + PageSize);
             return MySqlHelper.QueryTable(strSql.ToString());
         }
@@ -609,6 +613,10 @@ namespace ZalbeNo.OracleDAL.TBL
             if (strwhere != null && strwhere != "")
             {
                 strSql.Append(" and " + strwhere);
+            }
+            if (order != null && order != "")
+            {
+                strSql.Append(" ORDER BY " + order);
             }
             strSql.Append("  limit " + Count + ", " + PageSize);
             return MySqlHelper.QueryTable(strSql.ToString());
