@@ -37,10 +37,12 @@ namespace ZalbeNo.OracleDAL.Tests
             Assert.Equal(new[] { "South squad", "Office" }, new[] { read.ORG_NAME, read.DEP_NAME });
             Assert.Equal(41m, read.AGE);
             read.REASON = "meeting";
+            read.PHONE = "13800000000";
             Assert.True(dal.Update(read));
 
             List<Visitor> page = dal.QueryList(1, 1, "find_in_set(t.org_id,cids)", "INTIME", root);
             Assert.Equal("meeting", page.Single().REASON);
+            Assert.Equal("13800000000", page.Single().PHONE);
             Assert.Equal(2, dal.GetRecordCount("find_in_set(t.org_id,cids)", root));
             second.STATE = "4";
             Assert.True(MySqlHelper.ExecuteSqlTran(new List<CommonSql> { dal.getEditStateSql(second) }));

@@ -99,6 +99,7 @@ namespace ZalbeNo.OracleDAL.Tests.OA
             Assert.True(records.ExistsATTENDANCE_DATE("2026-12-07", uid));
             Assert.False(records.ExistsATTENDANCE_DATE("2026-12-09", uid));
             Assert.Equal(today.ID, Assert.Single(records.GetAttendanceRecordListByUID(uid, "2026-12-07").Rows.Cast<DataRow>())["ID"]);
+            Assert.Equal(today.ID, Assert.Single(records.GetAttendanceRecordListByUID(uid, "2026-12-07", task).Rows.Cast<DataRow>())["ID"]);
             Assert.Equal(2, records.GetAttendanceRecordListByUID(uid).Rows.Count);
             Assert.Equal(other.ID, Assert.Single(records.getHistoryListByDate(uid, "2026-12-08", "2026-12-09").Rows.Cast<DataRow>())["ID"]);
             Assert.Equal(2, records.GetRecordCount("ORG_ID='" + org + "'"));

@@ -77,6 +77,9 @@ namespace ZalbeNo.OracleDAL.Tests.OA
 
             DataRow sum = records.getRecordListByTime("r.USERUID='" + user + "'").Rows[0];
             Assert.Equal(2, Convert.ToInt32(sum["FRACTION_SUM"]));
+            var other = new OA_PERFORMANCE_RECORD { ID = Db.NewId(), TIME = "2026-10-05 10:00:00", USERUID = Db.NewId(), USERNAME = "李四", FRACTION = 5, ORG_ID = org, TYPE = "1" };
+            Assert.True(records.Add(other));
+            Assert.Equal(new[] { 2, 5 }, records.getRecordListByTime("r.ORG_ID='" + org + "'").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["FRACTION_SUM"])).OrderBy(x => x));
             DataRow total = dal.GetAddPublishByDate(org, "2026-11-01", "2026-11-30").Rows[0];
             Assert.Equal(82m, Convert.ToDecimal(total["FRACTION_SUM"]));
             foreach (DataTable t in new[] { dal.getPublishListByDateRange(org, "2026-11-01", "2026-11-30"), dal.expList(org, "2026-11-01", "2026-11-30") })
@@ -89,6 +92,7 @@ namespace ZalbeNo.OracleDAL.Tests.OA
 
             Assert.True(records.Delete(first.ID));
             Assert.True(records.Delete(second.ID));
+            Assert.True(records.Delete(other.ID));
             Assert.False(records.Exists(first.ID));
             Db.Run("delete from OA_PERFORMANCE_PUBLISH where ORG_ID='" + org + "'");
             Db.Run("delete from OA_PERFORMANCE_BASIC where ORG_ID='" + org + "'");

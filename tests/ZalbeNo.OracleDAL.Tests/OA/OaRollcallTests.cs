@@ -34,13 +34,14 @@ namespace ZalbeNo.OracleDAL.Tests.OA
         {
             string org = Db.NewId(), child = Db.NewId();
             Db.Run("insert into FIRE_ORG(ORG_ID,PID) values ('" + org + "','-'),('" + child + "','" + org + "')");
-            Plan top = new Plan { ID = Db.NewId(), PLAN_NAME = "a evening", ORG_ID = org, STATE = "0", TIME_TYPE = "1", USERS_UID = "u1,u2", USERS_UIDS = "u1", REPORT_TIME = "21:00" };
+            Plan top = new Plan { ID = Db.NewId(), PLAN_NAME = "a evening", ORG_ID = org, STATE = "0", TIME_TYPE = "1", USERS_UID = "u1,u2", USERS_UIDS = string.Join(",", Enumerable.Repeat(Db.NewId(), 2)), REPORT_TIME = "21:00" };
             Plan below = new Plan { ID = Db.NewId(), PLAN_NAME = "b night", ORG_ID = child, STATE = "0" };
             Assert.True(plans.Add(top));
             Assert.True(plans.Add(below));
 
             Plan read = plans.GetModel(top.ID);
             Assert.Equal("u1,u2", read.USERS_UID);
+            Assert.Equal(top.USERS_UIDS, read.USERS_UIDS);
             read.REPORT_TIME = "21:30";
             Assert.True(plans.Update(read));
             Assert.Equal("21:30", plans.GetModel(top.ID).REPORT_TIME);

@@ -302,6 +302,9 @@ namespace ZalbeNo.OracleDAL.Tests
             Assert.Equal(1, dal.GetRecordCount("TASK_ID='" + other + "'"));
             Assert.True(MySqlHelper.ExecuteSqlTran(new List<CommonSql> { dal.getDelTraByTaskSql(other) }));
             Assert.Equal(0, dal.GetRecordCount("TASK_ID='" + other + "'"));
+            Assert.True(dal.Add(NewPass(task, "s1", "N1")) && dal.Add(NewPass(other, "s1", "N1")));
+            Assert.True(MySqlHelper.ExecuteSqlTran(new List<CommonSql> { dal.getDelTraSql(task + "," + other) }));
+            Assert.Equal(0, dal.GetRecordCount("TASK_ID in ('" + task + "','" + other + "')"));
         }
 
         private void AssertCounts(string task, int todo, int done, int hazards)

@@ -134,6 +134,7 @@ namespace ZalbeNo.OracleDAL.Tests
             Assert.True(dal.SaveDB(new TBL_DIAY_SIGN { USERS_UID = "u1", EMP_NAME = "Zhang", ORG_ID = org, SIGN_DATE = "2026-03-01", SIGN_IMG = new byte[] { 1, 2 } }));
             Assert.True(dal.SaveDB(new TBL_DIAY_SIGN { USERS_UID = "u1", EMP_NAME = "Zhang", ORG_ID = org, SIGN_DATE = "2026-03-02", SIGN_IMG = new byte[] { 3 } }));
             Assert.True(dal.SaveDB(new TBL_DIAY_SIGN { USERS_UID = "u1", EMP_NAME = "Zhang", ORG_ID = org, SIGN_DATE = "2026-03-01", SIGN_IMG = new byte[] { 9, 9, 9 } }));
+            Assert.True(dal.SaveDB(new TBL_DIAY_SIGN { USERS_UID = "u2", EMP_NAME = "Li", ORG_ID = org, SIGN_DATE = "2026-03-01", SIGN_IMG = new byte[] { 9, 9, 9 } }));
 
             Assert.Equal(2, dal.Queyr(new TBL_DIAY_SIGN { ORG_ID = org }).Count);
             TBL_DIAY_SIGN day = dal.QueyrObj(new TBL_DIAY_SIGN { ORG_ID = org, SIGN_DATE = "2026-03-01" });

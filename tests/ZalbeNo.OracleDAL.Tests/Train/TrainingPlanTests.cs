@@ -29,7 +29,10 @@ namespace ZalbeNo.OracleDAL.Tests.Train
             Assert.Equal("spring drill", dal.GetModel(first.ID).NAME);
             Assert.Equal(2, dal.GetList("ORG_ID='" + org + "'").Tables[0].Rows.Count);
             Assert.Single(dal.GetListByPage("ORG_ID='" + org + "'", "NAME", 0, 1).Tables[0].Rows);
-            Assert.True(dal.DeleteList("'" + first.ID + "','" + second.ID + "'"));
+            var third = new Plan { ID = Db.NewId(), NAME = "winter", ORG_ID = org };
+            Assert.True(dal.Add(third));
+            Assert.Equal("spring drill", Assert.Single(dal.GetListByPage("ORG_ID='" + org + "'", "NAME", 1, 2).Tables[0].Rows.Cast<DataRow>())["NAME"]);
+            Assert.True(dal.DeleteList("'" + first.ID + "','" + second.ID + "','" + third.ID + "'"));
             Assert.False(dal.Exists(first.ID));
         }
 
