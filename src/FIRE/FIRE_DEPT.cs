@@ -175,8 +175,9 @@ namespace ZalbeNo.OracleDAL.FIRE
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from FIRE_DEPT ");
-			strSql.Append(" where ID in ("+IDlist + ")  ");
-			int rows=ZalbeNo.Common.MySqlHelper.ExecuteSql(strSql.ToString());
+			MySqlParameter[] parameters;
+			strSql.Append(" where ID in (" + ZalbeNo.Common.MySqlHelper.BuildInClause(IDlist, "@ID", out parameters) + ")  ");
+			int rows=ZalbeNo.Common.MySqlHelper.ExecuteSql(strSql.ToString(), parameters);
 			if (rows > 0)
 			{
 				return true;
@@ -415,13 +416,16 @@ namespace ZalbeNo.OracleDAL.FIRE
         /// <returns></returns>
         public bool UpdateIsDel(string DeptList, string isDel)
         {
-            string sql = "update FIRE_DEPT set IS_DEL = @IS_DEL where ID in(" + DeptList + ")";
+            MySqlParameter[] idParameters;
+            string sql = "update FIRE_DEPT set IS_DEL = @IS_DEL where ID in(" + MySqlHelper.BuildInClause(DeptList, "@ID", out idParameters) + ")";
             MySqlParameter[] parameters = {
                     new MySqlParameter("@IS_DEL", MySqlDbType.VarChar,1)};
             parameters[0].Value = isDel;
+            List<MySqlParameter> allParameters = new List<MySqlParameter>(parameters);
+            allParameters.AddRange(idParameters);
             try
             {
-                MySqlHelper.ExecuteSql(sql, parameters);
+                MySqlHelper.ExecuteSql(sql, allParameters.ToArray());
                 return true;
             }
             catch
@@ -437,10 +441,11 @@ namespace ZalbeNo.OracleDAL.FIRE
         /// <returns></returns>
         public bool getDelId(string DeptList)
         {
-            string sql = "delete from FIRE_DEPT where  ID in(" + DeptList + ")";
+            MySqlParameter[] parameters;
+            string sql = "delete from FIRE_DEPT where  ID in(" + MySqlHelper.BuildInClause(DeptList, "@ID", out parameters) + ")";
             try
             {
-                MySqlHelper.ExecuteSql(sql);
+                MySqlHelper.ExecuteSql(sql, parameters);
                 return true;
             }
             catch

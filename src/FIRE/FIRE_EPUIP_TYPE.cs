@@ -89,8 +89,9 @@ namespace ZalbeNo.OracleDAL.FIRE
         {
             StringBuilder builder = new StringBuilder();
             builder.Append("delete from FIRE_EPUIP_TYPE ");
-            builder.Append(" where ID in (" + IDlist + ")  ");
-            int num = MySqlHelper.ExecuteSql(builder.ToString(), new MySqlParameter[0]);
+            MySqlParameter[] parameters;
+            builder.Append(" where ID in (" + MySqlHelper.BuildInClause(IDlist, "@ID", out parameters) + ")  ");
+            int num = MySqlHelper.ExecuteSql(builder.ToString(), parameters);
             if (num > 0)
             {
                 return true;
@@ -282,10 +283,11 @@ namespace ZalbeNo.OracleDAL.FIRE
         }
         public bool DelEpuType(string EpuTypeList)
         {
-            string cmdText = "delete from FIRE_EPUIP_TYPE where ID in(" + EpuTypeList + ")";
+            MySqlParameter[] parameters;
+            string cmdText = "delete from FIRE_EPUIP_TYPE where ID in(" + MySqlHelper.BuildInClause(EpuTypeList, "@ID", out parameters) + ")";
             try
             {
-                MySqlHelper.ExecuteSql(cmdText, new MySqlParameter[0]);
+                MySqlHelper.ExecuteSql(cmdText, parameters);
                 return true;
             }
             catch (Exception)

@@ -125,8 +125,9 @@ namespace ZalbeNo.OracleDAL.FIRE
         {
             StringBuilder builder = new StringBuilder();
             builder.Append("delete from FIRE_EXPERT ");
-            builder.Append(" where ID in (" + IDlist + ")  ");
-            int num = MySqlHelper.ExecuteSql(builder.ToString(), new MySqlParameter[0]);
+            MySqlParameter[] parameters;
+            builder.Append(" where ID in (" + MySqlHelper.BuildInClause(IDlist, "@ID", out parameters) + ")  ");
+            int num = MySqlHelper.ExecuteSql(builder.ToString(), parameters);
             if (num > 0)
             {
                 return true;

@@ -237,8 +237,9 @@ namespace ZalbeNo.OracleDAL.FIRE
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("delete from FIRE_INSPECT ");
-            strSql.Append(" where ID in (" + IDlist + ")  ");
-            int rows = ZalbeNo.Common.MySqlHelper.ExecuteSql(strSql.ToString());
+            MySql.Data.MySqlClient.MySqlParameter[] parameters;
+            strSql.Append(" where ID in (" + ZalbeNo.Common.MySqlHelper.BuildInClause(IDlist, "@ID", out parameters) + ")  ");
+            int rows = ZalbeNo.Common.MySqlHelper.ExecuteSql(strSql.ToString(), parameters);
             if (rows > 0)
             {
                 return true;

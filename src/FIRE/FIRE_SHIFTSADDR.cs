@@ -169,8 +169,9 @@ namespace ZalbeNo.OracleDAL.FIRE
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from FIRE_SHIFTSADDR ");
-			strSql.Append(" where ADDR_ID in ("+ADDR_IDlist + ")  ");
-			int rows=ZalbeNo.Common.MySqlHelper.ExecuteSql(strSql.ToString());
+			MySqlParameter[] parameters;
+			strSql.Append(" where ADDR_ID in (" + ZalbeNo.Common.MySqlHelper.BuildInClause(ADDR_IDlist, "@ADDR_ID", out parameters) + ")  ");
+			int rows=ZalbeNo.Common.MySqlHelper.ExecuteSql(strSql.ToString(), parameters);
 			if (rows > 0)
 			{
 				return true;

@@ -75,7 +75,7 @@ namespace ZalbeNo.OracleDAL.Tests
 
                 Assert.True(dal.getDelId("'" + other + "'"));
                 Assert.Equal(new[] { dept }, Rows(dal.orgIdGetDeptList(org), "value"));
-                Assert.False(dal.UpdateIsDel("'" + other + "' or", "1"));
+                Assert.True(dal.UpdateIsDel("'" + other + "' or", "1"));
             }
             finally
             {

@@ -83,7 +83,7 @@ namespace ZalbeNo.OracleDAL.Tests
 
             Assert.True(types.DelEpuType("'" + a + "','" + b + "'"));
             Assert.False(types.Exists(a));
-            Assert.False(types.DelEpuType("'" + a));
+            Assert.True(types.DelEpuType("'" + a));
         }
 
         [Fact]

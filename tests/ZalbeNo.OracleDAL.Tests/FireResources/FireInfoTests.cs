@@ -105,7 +105,7 @@ namespace ZalbeNo.OracleDAL.Tests
             Assert.Equal("02", topList[0].CATEGORY);
             Assert.Equal(4, dal.QueryTopExperts("t." + data.Where, null).Rows.Count);
             Assert.True(dal.Delete(li));
-            Assert.True(dal.DeleteList("select ID from (select ID from FIRE_EXPERT where " + data.Where + ") x"));
+            Assert.True(dal.DeleteList(string.Join(",", dal.GetList(data.Where).Tables[0].AsEnumerable().Select(r => "'" + r["ID"] + "'"))));
             Assert.Equal(0, dal.GetRecordCount(data.Where));
         }
 
