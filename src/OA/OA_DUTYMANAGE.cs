@@ -240,8 +240,9 @@ namespace ZalbeNo.OracleDAL.OA
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from OA_DUTYMANAGE ");
-			strSql.Append(" where ID in ("+IDlist + ")  ");
-			int rows=MySqlHelper.ExecuteSql(strSql.ToString());
+			MySqlParameter[] parameters;
+			strSql.Append(" where ID in (" + MySqlHelper.BuildInClause(IDlist, "@ID", out parameters) + ")  ");
+			int rows=MySqlHelper.ExecuteSql(strSql.ToString(), parameters);
 			if (rows > 0)
 			{
 				return true;
