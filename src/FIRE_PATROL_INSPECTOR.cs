@@ -178,8 +178,9 @@ namespace ZalbeNo.OracleDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from FIRE_PATROL_INSPECTOR ");
-			strSql.Append(" where ID in ("+IDlist + ")  ");
-			int rows=MySqlHelper.ExecuteSql(strSql.ToString());
+			MySqlParameter[] parameters;
+			strSql.Append(" where ID in (" + MySqlHelper.BuildInClause(IDlist, "@ID", out parameters) + ")  ");
+			int rows=MySqlHelper.ExecuteSql(strSql.ToString(), parameters);
 			if (rows > 0)
 			{
 				return true;

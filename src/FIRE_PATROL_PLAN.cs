@@ -215,8 +215,9 @@ namespace ZalbeNo.OracleDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from FIRE_PATROL_PLAN ");
-			strSql.Append(" where ID in ("+IDlist + ")  ");
-			int rows=ZalbeNo.Common.MySqlHelper.ExecuteSql(strSql.ToString());
+			MySqlParameter[] parameters;
+			strSql.Append(" where ID in (" + ZalbeNo.Common.MySqlHelper.BuildInClause(IDlist, "@ID", out parameters) + ")  ");
+			int rows=ZalbeNo.Common.MySqlHelper.ExecuteSql(strSql.ToString(), parameters);
 			if (rows > 0)
 			{
 				return true;

@@ -197,8 +197,9 @@ namespace ZalbeNo.OracleDAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("delete from TBL_ALARMDATA ");
-            strSql.Append(" where ID in (" + IDlist + ")  ");
-            int rows = MySqlHelper.ExecuteSql(strSql.ToString());
+            MySqlParameter[] parameters;
+            strSql.Append(" where ID in (" + MySqlHelper.BuildInClause(IDlist, "@ID", out parameters) + ")  ");
+            int rows = MySqlHelper.ExecuteSql(strSql.ToString(), parameters);
             if (rows > 0)
             {
                 return true;
