@@ -1,4 +1,4 @@
--- Tables that the DALs of several issues use, and the organisation functions over FIRE_ORG.
+-- Tables that the DALs of several modules use, and the organisation functions over FIRE_ORG.
 
 CREATE TABLE FIRE_ORG (
   ORG_ID varchar(36),

@@ -216,8 +216,8 @@ CREATE TABLE OA_PATROL_TRAJECTORY (
   KEY IX_OA_PATROL_TRAJECTORY_TASK (TASK_ID)
 );
 
--- The calendar rows that monthly and hourly statistics join on; access control (issue 10) names it too and
--- creates it the same way: only where no earlier file has, and filled only where empty.
+-- The calendar rows that monthly and hourly statistics join on (access control's lists join on it too);
+-- created only where missing, and filled only where empty.
 CREATE TABLE IF NOT EXISTS tb_util (
   cType varchar(20) NOT NULL,
   cName varchar(20) NOT NULL,
