@@ -197,8 +197,9 @@ namespace ZalbeNo.OracleDAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("delete from TBL_ALARMDATA ");
-            strSql.Append(" where ID in (" + IDlist + ")  ");
-            int rows = MySqlHelper.ExecuteSql(strSql.ToString());
+            MySqlParameter[] parameters;
+            strSql.Append(" where ID in (" + MySqlHelper.BuildInClause(IDlist, "@ID", out parameters) + ")  ");
+            int rows = MySqlHelper.ExecuteSql(strSql.ToString(), parameters);
             if (rows > 0)
             {
                 return true;
@@ -474,7 +475,7 @@ namespace ZalbeNo.OracleDAL
                 strSql.Append(" order by  " + orderby);
             }
             startIndex = startIndex < 0 ? 0 : startIndex;
-            strSql.AppendFormat(" limit {0} , {1}", startIndex, endIndex);
+            strSql.AppendFormat(" limit {0} , {1}", startIndex, endIndex - startIndex);
             return MySqlHelper.Query(strSql.ToString());
         }
         /// <summary>
@@ -493,7 +494,7 @@ namespace ZalbeNo.OracleDAL
                 strSql.Append(" order by  " + orderby);
             }
             startIndex = startIndex < 0 ? 0 : startIndex;
-            strSql.AppendFormat(" limit {0} , {1}", startIndex, endIndex);
+            strSql.AppendFormat(" limit {0} , {1}", startIndex, endIndex - startIndex);
             MySqlParameter[] parameters = {
 					new MySqlParameter("@pOrgId", pOrgId)			};
             return MySqlHelper.Query(strSql.ToString(), parameters);
@@ -594,7 +595,7 @@ namespace ZalbeNo.OracleDAL
                 strSql.Append(" order by " + orderby);
             }
             startIndex = startIndex < 0 ? 0 : startIndex;
-            strSql.AppendFormat(" LIMIT {0} , {1}", startIndex, endIndex);
+            strSql.AppendFormat(" LIMIT {0} , {1}", startIndex, endIndex - startIndex);
             return MySqlHelper.Query(strSql.ToString()).Tables[0];
         }
         /// <summary>
@@ -609,8 +610,12 @@ namespace ZalbeNo.OracleDAL
             {
                 strSql.Append(" WHERE " + strWhere);
             }
+            if (!string.IsNullOrEmpty(orderby))
+            {
+                strSql.Append(" order by " + orderby);
+            }
             startIndex = startIndex < 0 ? 0 : startIndex;
-            strSql.AppendFormat(" LIMIT {0} , {1}", startIndex, endIndex);
+            strSql.AppendFormat(" LIMIT {0} , {1}", startIndex, endIndex - startIndex);
 
             return MySqlHelper.Query(strSql.ToString()).Tables[0];
         }
@@ -630,7 +635,7 @@ namespace ZalbeNo.OracleDAL
                 strSql.Append(" order by  " + orderby);
             }
             startIndex = startIndex < 0 ? 0 : startIndex;
-            strSql.AppendFormat(" limit {0} , {1}", startIndex, endIndex);
+            strSql.AppendFormat(" limit {0} , {1}", startIndex, endIndex - startIndex);
             MySqlParameter[] parameters = {
 					new MySqlParameter("@pOrgId", pOrgId)			};
 

@@ -179,8 +179,9 @@ namespace ZalbeNo.OracleDAL.FIRE
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from FIRE_SHIFTS ");
-			strSql.Append(" where ID in ("+IDlist + ")  ");
-			int rows=MySqlHelper.ExecuteSql(strSql.ToString());
+			MySql.Data.MySqlClient.MySqlParameter[] parameters;
+			strSql.Append(" where ID in (" + MySqlHelper.BuildInClause(IDlist, "@ID", out parameters) + ")  ");
+			int rows=MySqlHelper.ExecuteSql(strSql.ToString(), parameters);
 			if (rows > 0)
 			{
 				return true;
@@ -401,8 +402,12 @@ namespace ZalbeNo.OracleDAL.FIRE
 			{
 				strSql.Append(" WHERE " + strWhere);
 			}
+			if (!string.IsNullOrEmpty(orderby.Trim()))
+			{
+				strSql.Append(" order by " + orderby);
+			}
 			startIndex = startIndex < 0 ? 0 : startIndex;
-			strSql.AppendFormat(" LIMIT {0} , {1} ", startIndex, endIndex);
+			strSql.AppendFormat(" LIMIT {0} , {1} ", startIndex, endIndex - startIndex);
 			return MySqlHelper.Query(strSql.ToString());
 		}
 

@@ -166,8 +166,9 @@ namespace ZalbeNo.OracleDAL.OA
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("delete from OA_KNOWLEDGEBASE ");
-            strSql.Append(" where ID in (" + IDlist + ")  ");
-            int rows = MySqlHelper.ExecuteSql(strSql.ToString());
+            MySqlParameter[] parameters;
+            strSql.Append(" where ID in (" + MySqlHelper.BuildInClause(IDlist, "@ID", out parameters) + ")  ");
+            int rows = MySqlHelper.ExecuteSql(strSql.ToString(), parameters);
             if (rows > 0)
             {
                 return true;
@@ -347,7 +348,7 @@ namespace ZalbeNo.OracleDAL.OA
                 strSql.Append(" order by " + orderby);
             }
             startIndex = startIndex < 0 ? 0 : startIndex;
-            strSql.AppendFormat(" LIMIT {0} , {1}", startIndex, endIndex);
+            strSql.AppendFormat(" LIMIT {0} , {1}", startIndex, endIndex - startIndex);
             return MySqlHelper.Query(strSql.ToString());
         }
 
@@ -365,8 +366,12 @@ namespace ZalbeNo.OracleDAL.OA
             {
                 strSql.Append(" WHERE " + strWhere);
             }
+            if (!string.IsNullOrEmpty(orderby.Trim()))
+            {
+                strSql.Append(" order by " + orderby);
+            }
             startIndex = startIndex < 0 ? 0 : startIndex;
-            strSql.AppendFormat(" LIMIT {0} , {1}", startIndex, endIndex);
+            strSql.AppendFormat(" LIMIT {0} , {1}", startIndex, endIndex - startIndex);
             return MySqlHelper.Query(strSql.ToString());
         }
 

@@ -165,8 +165,9 @@ namespace ZalbeNo.OracleDAL.OA
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from OA_RECIPE_PLAN ");
-			strSql.Append(" where ID in ("+IDlist + ")  ");
-			int rows=MySqlHelper.ExecuteSql(strSql.ToString());
+			MySqlParameter[] parameters;
+			strSql.Append(" where ID in (" + MySqlHelper.BuildInClause(IDlist, "@ID", out parameters) + ")  ");
+			int rows=MySqlHelper.ExecuteSql(strSql.ToString(), parameters);
 			if (rows > 0)
 			{
 				return true;
@@ -311,8 +312,12 @@ namespace ZalbeNo.OracleDAL.OA
 			{
 				strSql.Append(" WHERE " + strWhere);
 			}
+			if (!string.IsNullOrEmpty(orderby) && orderby.Trim() != "")
+			{
+				strSql.Append(" ORDER BY " + orderby);
+			}
 			startIndex = startIndex < 0 ? 0 : startIndex;
-            strSql.AppendFormat(" LIMIT {0} , {1}", startIndex, endIndex);
+            strSql.AppendFormat(" LIMIT {0} , {1}", startIndex, endIndex - startIndex);
 			return MySqlHelper.Query(strSql.ToString());
 		}
 

@@ -66,7 +66,7 @@ namespace ZalbeNo.OracleDAL.OA
 					new MySqlParameter("@EXTEND5", MySqlDbType.VarChar,50),
 					new MySqlParameter("@EXTEND6", MySqlDbType.VarChar),
 					new MySqlParameter("@TIME_TYPE", MySqlDbType.VarChar,6),
-					new MySqlParameter("@USERS_UIDS", MySqlDbType.VarChar,50)};
+					new MySqlParameter("@USERS_UIDS", MySqlDbType.VarChar)};
             parameters[0].Value = model.ID;
             parameters[1].Value = model.PLAN_NAME;
             parameters[2].Value = model.USERS_UID;
@@ -212,8 +212,9 @@ namespace ZalbeNo.OracleDAL.OA
         {
             StringBuilder strSql=new StringBuilder();
             strSql.Append("delete from OA_ROLLCALL_PLAN ");
-            strSql.Append(" where ID in ("+IDlist + ")  ");
-            int rows=MySqlHelper.ExecuteSql(strSql.ToString());
+            MySqlParameter[] parameters;
+            strSql.Append(" where ID in (" + MySqlHelper.BuildInClause(IDlist, "@ID", out parameters) + ")  ");
+            int rows=MySqlHelper.ExecuteSql(strSql.ToString(), parameters);
             if (rows > 0)
             {
                 return true;
