@@ -584,7 +584,7 @@ namespace ZalbeNo.OracleDAL
             strSql.Append(" select IFNULL(sum(case state when '0' then 1 else 0 end),0) WXC, ");
             strSql.Append(" IFNULL(sum(case state when '1' then 1 else 0 end),0) WYH,IFNULL(sum(case state when '2' then 1 else 0 end),0) YYH ");
             strSql.Append(" from fire_patrol_trajectory t,(select get_Org_child_list(@ORG_ID) cids ) s  ");
-            strSql.Append(" where " + strwhere + " and date(time) between concat(@START_DATE, '-01') and concat(@END_DATE, '-01')  ");
+            strSql.Append(" where " + strwhere + " and date(time) between concat(@START_DATE, '-01') and last_day(concat(@END_DATE, '-01'))  ");
             MySqlParameter[] parameters = {
                     new MySqlParameter("@ORG_ID", MySqlDbType.VarChar),
                     new MySqlParameter("@START_DATE", MySqlDbType.VarChar),

@@ -756,7 +756,7 @@ namespace ZalbeNo.OracleDAL
                     break;
                 case "1":
                     //本周
-                    start = now.AddDays(0 - (int)now.DayOfWeek + 1).ToString("yyyy/MM/dd");
+                    start = now.AddDays(0 - ((int)now.DayOfWeek + 6) % 7).ToString("yyyy/MM/dd");
                     break;
                 case "2":
                     //本月

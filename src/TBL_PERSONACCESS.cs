@@ -762,7 +762,7 @@ namespace ZalbeNo.OracleDAL
                 case "0"://天
                     break;
                 case "1"://周
-                    tmstart = dt.AddDays(-(int)dt.DayOfWeek + 1).ToString("yyyy/MM/dd");
+                    tmstart = dt.AddDays(-(((int)dt.DayOfWeek + 6) % 7)).ToString("yyyy/MM/dd");
                     break;
                 case "2"://月
                     tmstart = dt.AddDays(-dt.Day + 1).ToString("yyyy/MM/dd");

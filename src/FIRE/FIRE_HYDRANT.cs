@@ -390,8 +390,9 @@ namespace ZalbeNo.OracleDAL.FIRE
         /// <returns></returns>
         public DataTable getHydList(string orgId)
         {
-            string sql = "select id,hyd_no,name,addr,lon,lat,org_id from FIRE_HYDRANT";
-            return MySqlHelper.QueryTable(sql);
+            string sql = "select id,hyd_no,name,addr,lon,lat,org_id from FIRE_HYDRANT where org_id = @orgId";
+            MySqlParameter[] parameters = { new MySqlParameter("@orgId", orgId) };
+            return MySqlHelper.QueryTable(sql, parameters);
         }
     }
 }

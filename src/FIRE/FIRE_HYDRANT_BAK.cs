@@ -472,8 +472,9 @@ namespace ZalbeNo.OracleDAL.FIRE
         //获取消火栓数据
         public DataTable getHydList(string orgId)
         {
-            string strSql = "select id,hyd_no,name,addr,lon,lat,org_id from FIRE_HYDRANT_BAK";
-            return ZalbeNo.Common.MySqlHelper.QueryTable(strSql);
+            string strSql = "select id,hyd_no,name,addr,lon,lat,org_id from FIRE_HYDRANT_BAK where org_id = @orgId";
+            MySqlParameter[] parameters = { new MySqlParameter("@orgId", orgId) };
+            return ZalbeNo.Common.MySqlHelper.QueryTable(strSql, parameters);
         }
 
         //生成Sql

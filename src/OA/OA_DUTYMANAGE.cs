@@ -572,6 +572,10 @@ namespace ZalbeNo.OracleDAL.OA
             {
                 strSql.Append(" get_Org_child_Dept_list_OrgIds(@orgId) cids ) s ");
             }
+            else
+            {
+                strSql.Append(" null cids ) s ");
+            }
             strSql.Append(" where ( o.type = '1' OR o.org_id = @orgId )  and ");
             strSql.Append("find_in_set(org_id, cids)");
             strSql.Append("union select e.users_uid id, e.emp_name name,(case when e.dept_id is not null then e.dept_id else e.org_id end) as pid ,'emp' type,e.is_leader sort,e.emp_mobile as mobile,e.PHOTO from tbl_sys_emp e where");

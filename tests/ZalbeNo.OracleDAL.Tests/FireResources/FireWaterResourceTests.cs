@@ -34,6 +34,7 @@ namespace ZalbeNo.OracleDAL.Tests
             Assert.Equal("ISCOMTYPE text", page[0].IS_COM_NAME);
             Assert.Equal(2, dal.GetRecordCount(data.Where));
             Assert.Contains(a, dal.getHydList(data.Org).AsEnumerable().Select(r => r["id"].ToString()));
+            Assert.Empty(dal.getHydList(Db.NewId()).Rows);
 
             Assert.True(dal.Delete(a));
             Assert.True(dal.DeleteList("'" + b + "'"));
@@ -86,6 +87,8 @@ namespace ZalbeNo.OracleDAL.Tests
             Assert.Equal("1", dal.GetModel(request.ID).STATE);
             Assert.Equal("City " + data.City, dal.QueryList(1, 5, "t." + data.Where, null)[0].CITY_NAME);
             Assert.Equal("1", dal.DataRowToModel(dal.GetList(data.Where).Tables[0].Rows[0]).IS_PAINT);
+            Assert.Equal(request.ID, dal.getHydList(data.Org).Rows[0]["id"]);
+            Assert.Empty(dal.getHydList(Db.NewId()).Rows);
 
             Assert.True(dal.Delete(request.ID));
             Assert.Null(dal.GetOriginalModel(request.ID));

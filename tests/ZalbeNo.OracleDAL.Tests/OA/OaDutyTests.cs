@@ -80,6 +80,15 @@ namespace ZalbeNo.OracleDAL.Tests.OA
             Assert.Equal(3, dal.GetDutyManageCountByWhere("find_in_set(t.org_id, cids) and t.org_id='" + org + "' group by t.duty_date, t.org_id", org));
             Db.Run("delete from OA_DUTYMANAGE where ORG_ID='" + org + "'");
         }
+
+        [Fact]
+        public void TreeWithoutAnOrganisationListsTheStaff()
+        {
+            string org = Db.NewId(), uid = Db.NewId();
+            Db.Run("insert into TBL_SYS_EMP (ID, USERS_UID, EMP_NAME, ORG_ID, IS_DEL) values ('" + uid + "','" + uid + "','duty tree','" + org + "','0')");
+            Assert.Contains(uid, dal.GetTree(null).Rows.Cast<DataRow>().Select(r => (string)r["id"]));
+            Db.Run("delete from TBL_SYS_EMP where ID='" + uid + "'");
+        }
     }
 
     public class OaPatrolSentryTaskTests

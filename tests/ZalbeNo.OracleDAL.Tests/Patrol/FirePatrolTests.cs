@@ -298,6 +298,7 @@ namespace ZalbeNo.OracleDAL.Tests
                 string under = "find_in_set(t.org_id, s.cids) and t.TASK_ID='" + task + "'";
                 AssertCounts(dal.StatisticsTra2(orgs.Root, "2031-01", "2031-12", under).Rows[0], 0, 1, 1);
                 AssertCounts(dal.StatisticsTra2(orgs.Root, "2031-04", "2031-12", under).Rows[0], 0, 0, 1);
+                AssertCounts(dal.StatisticsTra2(orgs.Root, "2031-01", "2031-04", under).Rows[0], 0, 1, 1);
 
                 // the wrong organisation or spot changes nothing
                 march.ORG_ID = orgs.Root;
