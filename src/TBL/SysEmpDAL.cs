@@ -581,10 +581,10 @@ namespace ZalbeNo.OracleDAL.TBL
             strSql.Append(" (select dic_text from tbl_sys_dicdetail where mod_code = 'IS_WORKTYPE' and dic_value = t.is_work ) is_work_name, ");
             strSql.Append(" t.is_leader sort ");
             strSql.Append(" ");
-            strSql.Append(" FROM TBL_SYS_EMP t where ");
+            strSql.Append(" FROM TBL_SYS_EMP t where 1=1 ");
             if (strwhere != null && strwhere != "")
             {
-                strSql.Append(strwhere);
+                strSql.Append(" and " + strwhere);
             }
             if (order != null && order != "")
             {

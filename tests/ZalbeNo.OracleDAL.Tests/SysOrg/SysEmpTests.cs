@@ -55,6 +55,8 @@ namespace ZalbeNo.OracleDAL.Tests
             Assert.Equal(2, dal.GetRecordCount(where));
             List<TBL_SYS_EMP_Model> page = dal.QueryList(1, 1, where, null);
             Assert.Single(page);
+            Assert.Equal("Li", dal.QueryEmp(1, 1, where, "EMP_NAME").Single().EMP_NAME);
+            Assert.Single(dal.QueryEmp(1, 1, "", null));
             Assert.Equal(new[] { "Li", "Zhang" }, dal.getEmpListByOrgId(org, "1").Select(e => e.EMP_NAME).OrderBy(n => n));
 
             Assert.True(dal.Delete(zhang.ID));
